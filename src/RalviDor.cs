@@ -431,14 +431,14 @@ public sealed partial class MainForm : Form
 		// 
 		// col_removal
 		// 
-		this.col_removal.HeaderText = "備份目錄";
+		this.col_removal.HeaderText = "備份來源";
 		this.col_removal.Name = "col_removal";
 		this.col_removal.ReadOnly = true;
 		this.col_removal.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
 		// 
 		// col_schedule
 		// 
-		this.col_schedule.HeaderText = "備份來源";
+		this.col_schedule.HeaderText = "備份目錄";
 		this.col_schedule.Name = "col_schedule";
 		this.col_schedule.ReadOnly = true;
 		this.col_schedule.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
@@ -902,15 +902,20 @@ public sealed partial class MainForm : Form
 		LoadEntries();
 		if (bol_run)
 		{
-			WindowState = FormWindowState.Minimized;
-			this.Hide();
-			ShowInTaskbar = false;
+			// 視窗顯示完成後再縮到系統托盤（Mono 在 Load 中變更 ShowInTaskbar 會卡住）
+			BeginInvoke((MethodInvoker)delegate
+			{
+				WindowState = FormWindowState.Minimized;
+				this.Hide();
+				ShowInTaskbar = false;
+			});
 			return;
 		}
 		if (TextUtils.ToIntOrZero(dr_host["first_run"].ToString()) == 0)
 		{
-			SettingsForm form_setting = new SettingsForm();
+			StartupSettingsForm form_setting = new StartupSettingsForm();
 			form_setting.ShowDialog();
+			db.ExecuteNonQuery(@"UPDATE host SET first_run=1");
 		}
 	}
 	private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
@@ -1042,11 +1047,11 @@ public sealed partial class MainForm : Form
 	}
 	private void llb_board_Click(object sender, System.EventArgs e)
 	{
-		System.Diagnostics.Process.Start(SingleInstanceGuard.ConfigKeyOne);
+		DesktopShell.Start(SingleInstanceGuard.ConfigKeyOne);
 	}
 	private void llb_download_Click(object sender, System.EventArgs e)
 	{
-		System.Diagnostics.Process.Start(SingleInstanceGuard.ReservedText);
+		DesktopShell.Start(SingleInstanceGuard.ReservedText);
 	}
 	private void showDevice()
 	{
@@ -1110,11 +1115,11 @@ public sealed partial class MainForm : Form
 	}
 	private void lbl_devicename_Click(object sender, System.EventArgs e)
 	{
-		System.Diagnostics.Process.Start("https://software.example/ftpbackup/");
+		DesktopShell.Start("https://software.example/ftpbackup/");
 	}
 	private void pib_new_Click(object sender, System.EventArgs e)
 	{
-		System.Diagnostics.Process.Start("https://software.example/ftpbackup/");
+		DesktopShell.Start("https://software.example/ftpbackup/");
 	}
 	private void resetti_OnTimedEvent(object source, System.Timers.ElapsedEventArgs e)
 	{
@@ -1266,7 +1271,7 @@ public sealed partial class MainForm : Form
 				qlink = SingleInstanceGuard.ReservedText;
 				break;
 		}
-		System.Diagnostics.Process.Start(qlink);
+		DesktopShell.Start(qlink);
 	}
 	private void img_info_MouseMove(object sender, MouseEventArgs e)
 	{
@@ -1528,7 +1533,7 @@ public sealed partial class MainForm : Form
 				str_task = type + " " + string.Join(",", weekdays) + " " + str_begin + "~" + str_end;
 				break;
 			case "D":
-				if (mode == "1")
+				if (mode == "2")
 				{
 					str_task = type + " " + str_begin + " 至 " + str_end + " 每 " + str_interval + " 分鐘";
 				}
@@ -1655,9 +1660,9 @@ public sealed partial class MainForm : Form
 	}
 	public void DownloadFiles(string remote_url, string local_path, ref RemoteClient client, ref DataRow row, int level)
 	{
-		FileEntry[] entries = client.xv(new System.Uri(remote_url));
-		FileEntry[] folders = client.cq(entries);
-		FileEntry[] files = client.cp(entries);
+		FileEntry[] entries = client.ListDirectory(new System.Uri(remote_url));
+		FileEntry[] folders = client.GetDirectories(entries);
+		FileEntry[] files = client.GetFiles(entries);
 		printLog(logHead(row) + "讀取 " + remote_url + "，資料夾 " + folders.Length + " 個，檔案 " + files.Length + " 個\r\n");
 		if (!Directory.Exists(local_path))
 		{
@@ -1669,62 +1674,62 @@ public sealed partial class MainForm : Form
 			if (bol_stop)
 				return;
 			int_file_count++;
-			if (!isPlainName(file.bv))
+			if (!isPlainName(file.Name))
 			{
-				logFile(row, " 略過 ", sub_path + file.bv, " (名稱無效)\r\n");
+				logFile(row, " 略過 ", sub_path + file.Name, " (名稱無效)\r\n");
 				continue;
 			}
-			string remote_name = TextUtils.FixSymbols(file.bv);
-			if (File.Exists(local_path + file.bv))
+			string remote_name = TextUtils.FixSymbols(file.Name);
+			if (File.Exists(local_path + file.Name))
 			{
-				FileInfo info = new FileInfo(local_path + file.bv);
+				FileInfo info = new FileInfo(local_path + file.Name);
 				if (info.Length == 0L)
 				{
-					File.Delete(local_path + file.bv);
+					File.Delete(local_path + file.Name);
 				}
 				else
 				{
-					int remote_size = client.xx(file.bv);
-					if (TextUtils.DateDiffByInterval("s", info.LastWriteTime, file.bu) >= 0 && remote_size > info.Length)
+					int remote_size = client.GetFileSize(file.Name);
+					if (TextUtils.DateDiffByInterval("s", info.LastWriteTime, file.Modified) >= 0 && remote_size > info.Length)
 					{
-						logFile(row, " 續傳 ", sub_path + file.bv, "\r\n");
-						if (client.cq(file.bv, local_path, file.bv))
+						logFile(row, " 續傳 ", sub_path + file.Name, "\r\n");
+						if (client.ResumeDownload(file.Name, local_path, file.Name))
 						{
-							File.SetLastWriteTime(local_path + file.bv, file.bu);
-							logFile(row, " 續傳完成 ", sub_path + file.bv, "\r\n");
+							File.SetLastWriteTime(local_path + file.Name, file.Modified);
+							logFile(row, " 續傳完成 ", sub_path + file.Name, "\r\n");
 							continue;
 						}
-						logFile(row, " 續傳失敗 ", sub_path + file.bv, "\r\n");
+						logFile(row, " 續傳失敗 ", sub_path + file.Name, "\r\n");
 						continue;
 					}
-					if (info.LastWriteTime == file.bu && remote_size == info.Length)
+					if (info.LastWriteTime == file.Modified && remote_size == info.Length)
 					{
-						logFile(row, " 略過 ", sub_path + file.bv, " (檔案相同)\r\n");
+						logFile(row, " 略過 ", sub_path + file.Name, " (檔案相同)\r\n");
 						continue;
 					}
 					if (TextUtils.ToIntOrZero(row["replace_exist"].ToString()) == 1)
 					{
-						File.Delete(local_path + file.bv);
+						File.Delete(local_path + file.Name);
 					}
 					else
 					{
-						logFile(row, " 略過 ", sub_path + file.bv, " (檔案已存在)\r\n");
+						logFile(row, " 略過 ", sub_path + file.Name, " (檔案已存在)\r\n");
 						continue;
 					}
-					if (TextUtils.ToIntOrZero(row["overwrite"].ToString()) == 1 && info.LastWriteTime != file.bu)
+					if (TextUtils.ToIntOrZero(row["overwrite"].ToString()) == 1 && info.LastWriteTime != file.Modified)
 					{
-						File.Delete(local_path + file.bv);
+						File.Delete(local_path + file.Name);
 					}
 				}
 			}
 			if (TextUtils.ToIntOrZero(row["size_limit"].ToString()) == 1)
 			{
-				int size_kb = client.xu(new System.Uri(remote_url + remote_name)) / 1024;
+				int size_kb = client.GetFileSize(new System.Uri(remote_url + remote_name)) / 1024;
 				int size_min = TextUtils.ToIntOrZero(row["size_min"].ToString());
 				int size_max = TextUtils.ToIntOrZero(row["size_max"].ToString());
 				if (size_kb < size_min || size_kb > size_max)
 				{
-					logFile(row, " 略過 ", sub_path + file.bv, " (大小 " + size_kb + " KB，限制 " + size_min + " ~ " + size_max + " KB)\r\n");
+					logFile(row, " 略過 ", sub_path + file.Name, " (大小 " + size_kb + " KB，限制 " + size_min + " ~ " + size_max + " KB)\r\n");
 					continue;
 				}
 			}
@@ -1734,31 +1739,31 @@ public sealed partial class MainForm : Form
 				string[] names = file_list.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
 				if (names.Length >= 1)
 				{
-					bool listed = Array.IndexOf(names, file.bv) >= 0;
+					bool listed = Array.IndexOf(names, file.Name) >= 0;
 					if (TextUtils.ToIntOrZero(row["file_mode"].ToString()) == 1)
 					{
 						if (!listed)
 						{
-							logFile(row, " 略過 ", sub_path + file.bv, " (不在指定清單)\r\n");
+							logFile(row, " 略過 ", sub_path + file.Name, " (不在指定清單)\r\n");
 							continue;
 						}
 					}
 					else if (listed)
 					{
-						logFile(row, " 略過 ", sub_path + file.bv, " (在排除清單)\r\n");
+						logFile(row, " 略過 ", sub_path + file.Name, " (在排除清單)\r\n");
 						continue;
 					}
 				}
 			}
-			logFile(row, " 下載 ", sub_path + file.bv, "\r\n");
-			if (client.cp(new System.Uri(remote_url + remote_name), local_path, file.bv))
+			logFile(row, " 下載 ", sub_path + file.Name, "\r\n");
+			if (client.Download(new System.Uri(remote_url + remote_name), local_path, file.Name))
 			{
-				File.SetLastWriteTime(local_path + file.bv, file.bu);
-				logFile(row, " 下載完成 ", sub_path + file.bv, "\r\n");
+				File.SetLastWriteTime(local_path + file.Name, file.Modified);
+				logFile(row, " 下載完成 ", sub_path + file.Name, "\r\n");
 			}
 			else
 			{
-				logFile(row, " 下載失敗 ", sub_path + file.bv, "\r\n");
+				logFile(row, " 下載失敗 ", sub_path + file.Name, "\r\n");
 			}
 		}
 		if (TextUtils.ToIntOrZero(row["sub_folder"].ToString()) == 1)
@@ -1767,9 +1772,9 @@ public sealed partial class MainForm : Form
 			{
 				if (bol_stop)
 					return;
-				if (!isPlainName(folder.bv))
+				if (!isPlainName(folder.Name))
 				{
-					logFile(row, " 略過資料夾 ", sub_path + folder.bv, " (名稱無效)\r\n");
+					logFile(row, " 略過資料夾 ", sub_path + folder.Name, " (名稱無效)\r\n");
 					continue;
 				}
 				string folder_list = row["folder_list"].ToString();
@@ -1778,24 +1783,24 @@ public sealed partial class MainForm : Form
 					string[] names = folder_list.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
 					if (names.Length >= 1)
 					{
-						bool listed = Array.IndexOf(names, folder.bv) >= 0;
+						bool listed = Array.IndexOf(names, folder.Name) >= 0;
 						if (TextUtils.ToIntOrZero(row["folder_mode"].ToString()) == 1)
 						{
 							if (!listed)
 							{
-								logFile(row, " 略過資料夾 ", sub_path + folder.bv, " (不在指定清單)\r\n");
+								logFile(row, " 略過資料夾 ", sub_path + folder.Name, " (不在指定清單)\r\n");
 								continue;
 							}
 						}
 						else if (listed)
 						{
-							logFile(row, " 略過資料夾 ", sub_path + folder.bv, " (在排除清單)\r\n");
+							logFile(row, " 略過資料夾 ", sub_path + folder.Name, " (在排除清單)\r\n");
 							continue;
 						}
 					}
 				}
-				printLog(logHead(row) + "進入資料夾 " + remote_url + folder.bv + "\r\n");
-				DownloadFiles(remote_url + TextUtils.FixSymbols(folder.bv) + "/", local_path + folder.bv + "/", ref client, ref row, level);
+				printLog(logHead(row) + "進入資料夾 " + remote_url + folder.Name + "\r\n");
+				DownloadFiles(remote_url + TextUtils.FixSymbols(folder.Name) + "/", local_path + folder.Name + "/", ref client, ref row, level);
 			}
 			return;
 		}
@@ -1840,7 +1845,7 @@ public sealed partial class MainForm : Form
 	}
 	private void lbl_fb_Click(object sender, EventArgs e)
 	{
-		System.Diagnostics.Process.Start("explorer.exe", System.Environment.CurrentDirectory + @"\log");
+		DesktopShell.Start("explorer.exe", System.Environment.CurrentDirectory + @"\log");
 	}
 	private sealed partial class DownloadState
 	{

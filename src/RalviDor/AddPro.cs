@@ -1650,26 +1650,27 @@ public sealed class ConnectionEditForm : Form
         if (_Id > 0)
         {
             DatabaseHelper _SqliteData = new DatabaseHelper();
-            DataRow _dr = _SqliteData.QueryFirstRow("select * from News where ID=" + _Id);
+            DataRow _dr = _SqliteData.QueryFirstRow("select * from backup_list where id=" + _Id);
             if (_dr == null)
             {
                 MessageBox.Show("此项目已经不存在了！");
                 this.Close();
                 return;
             }
-            projectNameTextBox.Text = _dr["ProName"].ToString();
-            hostTextBox.Text = _dr["IP"].ToString();
-            userNameTextBox.Text = _dr["UserName"].ToString();
-            passwordTextBox.Text = _dr["Password"].ToString();
-            portTextBox.Text = _dr["Port"].ToString();
-            remotePathTextBox.Text = _dr["Path"].ToString();
+            projectNameTextBox.Text = _dr["name"].ToString();
+            hostTextBox.Text = _dr["server"].ToString();
+            userNameTextBox.Text = _dr["username"].ToString();
+            passwordTextBox.Text = _dr["password"].ToString();
+            portTextBox.Text = _dr["port"].ToString();
+            remotePathTextBox.Text = _dr["remote_path"].ToString();
             localPathTextBox.Text = _dr[StringResources.Get(518072102)].ToString();
 
-            string _Interval = _dr["BackupInterval"].ToString();
-            if (_Interval == "每月")
+            string _Interval = _dr["schedule_type"].ToString();
+            string[] _Begin = TextUtils.SplitText(_dr["schedule_begin"] + ":", ":");
+            if (_Interval == "M")
             {
                 monthlyRadioButton.Checked = true;
-                string[] _DayArry = TextUtils.SplitText(_dr["Day"].ToString(), ",");
+                string[] _DayArry = TextUtils.SplitText(_dr["schedule"].ToString(), ",");
                 foreach (string _d in _DayArry)
                 {
                     try
@@ -1678,47 +1679,48 @@ public sealed class ConnectionEditForm : Form
                     }
                     catch (System.Exception) { }
                 }
-                monthHourUpDown.Value = TextUtils.ToIntOrZero(_dr["Hour"].ToString());
-                monthMinuteUpDown.Value = TextUtils.ToIntOrZero(_dr["Minute"].ToString());
+                monthHourUpDown.Value = TextUtils.ToIntOrZero(_Begin[0]);
+                monthMinuteUpDown.Value = TextUtils.ToIntOrZero(_Begin[1]);
             }
-            else if (_Interval == "每周")
+            else if (_Interval == "W")
             {
                 weeklyRadioButton.Checked = true;
-                string[] _DayArry = TextUtils.SplitText(_dr["Day"].ToString(), ",");
+                string[] _DayArry = TextUtils.SplitText(_dr["schedule"].ToString(), ",");
                 foreach (string _d in _DayArry)
                 {
                     try
                     {
-                        ((CheckBox)this.Controls.Find("weekDayCheckBox" + _d, true)[0]).Checked = true;
+                        ((CheckBox)this.Controls.Find("weekDayCheckBox" + (TextUtils.ToIntOrZero(_d) + 1), true)[0]).Checked = true;
                     }
                     catch (System.Exception) { }
                 }
-                weekHourUpDown.Value = TextUtils.ToIntOrZero(_dr["Hour"].ToString());
-                weekMinuteUpDown.Value = TextUtils.ToIntOrZero(_dr["Minute"].ToString());
+                weekHourUpDown.Value = TextUtils.ToIntOrZero(_Begin[0]);
+                weekMinuteUpDown.Value = TextUtils.ToIntOrZero(_Begin[1]);
             }
-            else if (_Interval == "每天")
+            else if (_Interval == "D")
             {
                 dailyRadioButton.Checked = true;
-                if (_dr["Month"].ToString() == StringResources.Get(518074887))
+                if (_dr["schedule_other"].ToString() == StringResources.Get(518074887))
                 {
                     intervalRadioButton.Checked = true;
-                    intervalHourUpDown.Value = TextUtils.ToIntOrZero(_dr["Hour"].ToString());
-                    intervalMinuteUpDown.Value = TextUtils.ToIntOrZero(_dr["Minute"].ToString());
-                    intervalSecondUpDown.Value = TextUtils.ToIntOrZero(_dr["IntervalValue"].ToString());
+                    intervalHourUpDown.Value = TextUtils.ToIntOrZero(_dr["schedule_once"].ToString()) / 60;
+                    intervalMinuteUpDown.Value = TextUtils.ToIntOrZero(_dr["schedule_once"].ToString()) % 60;
+                    intervalSecondUpDown.Value = 0;
                 }
                 else
                 {
                     fixedTimeRadioButton.Checked = true;
-                    dailyHourUpDown.Value = TextUtils.ToIntOrZero(_dr["Hour"].ToString());
-                    dailyMinuteUpDown.Value = TextUtils.ToIntOrZero(_dr["Minute"].ToString());
+                    dailyHourUpDown.Value = TextUtils.ToIntOrZero(_Begin[0]);
+                    dailyMinuteUpDown.Value = TextUtils.ToIntOrZero(_Begin[1]);
                 }
             }
-            checkBox8.Checked = (TextUtils.ToIntOrZero(_dr["Email"].ToString()) == 1 ? true : false);
-            checkBox9.Checked = (TextUtils.ToIntOrZero(_dr["AutoStart"].ToString()) == 1 ? true : false);
-            checkBox10.Checked = (TextUtils.ToIntOrZero(_dr["Relevance"].ToString()) == 1 ? true : false);
+            checkBox8.Checked = (TextUtils.ToIntOrZero(_dr["overwrite"].ToString()) == 1 ? true : false);
+            checkBox9.Checked = (TextUtils.ToIntOrZero(_dr["replace_exist"].ToString()) == 1 ? true : false);
+            checkBox10.Checked = (TextUtils.ToIntOrZero(_dr["size_limit"].ToString()) == 1 ? true : false);
+            checkBox13.Checked = (TextUtils.ToIntOrZero(_dr[StringResources.Get(518070053)].ToString()) == 1 ? true : false);
             numericUpDown2.Text = _dr[StringResources.Get(518069030)].ToString();
             numericUpDown1.Text = _dr[StringResources.Get(518069043)].ToString();
-            if (TextUtils.ToIntOrZero(_dr["ClearDays"].ToString()) == 1)
+            if (TextUtils.ToIntOrZero(_dr["folder_mode"].ToString()) == 1)
             {
                 radioButton7.Checked = true;
             }
@@ -1726,7 +1728,7 @@ public sealed class ConnectionEditForm : Form
             {
                 radioButton6.Checked = true;
             }
-            textBox9.Text = _dr["TheOS"].ToString();
+            textBox9.Text = _dr["folder_list"].ToString();
             if (TextUtils.ToIntOrZero(_dr[StringResources.Get(518069239)].ToString()) == 1)
             {
                 radioButton9.Checked = true;
@@ -1735,7 +1737,7 @@ public sealed class ConnectionEditForm : Form
             {
                 radioButton8.Checked = true;
             }
-            textBox7.Text = _dr["RemotePortPrompt"].ToString();
+            textBox7.Text = _dr["file_list"].ToString();
         }
         UpdateScheduleMode();
         UpdateDailyMode();
@@ -2044,7 +2046,7 @@ public sealed class ConnectionEditForm : Form
                 MessageBox.Show(StringResources.Get(518065742));
                 return;
             }
-            _Interval = "每月";
+            _Interval = "M";
             _Hour = (int)monthHourUpDown.Value;
             _Minute = (int)monthMinuteUpDown.Value;
         }
@@ -2056,7 +2058,7 @@ public sealed class ConnectionEditForm : Form
                 if (((CheckBox)this.Controls.Find("weekDayCheckBox" + i, true)[0]).Checked)
                 {
                     _Count++;
-                    _Days = _Days + "," + i;
+                    _Days = _Days + "," + (i - 1);
                 }
             }
             if (_Count == 0)
@@ -2064,7 +2066,7 @@ public sealed class ConnectionEditForm : Form
                 MessageBox.Show(StringResources.Get(518065707));
                 return;
             }
-            _Interval = "每周";
+            _Interval = "W";
             _Hour = (int)weekHourUpDown.Value;
             _Minute = (int)weekMinuteUpDown.Value;
         }
@@ -2075,12 +2077,12 @@ public sealed class ConnectionEditForm : Form
                 MessageBox.Show(StringResources.Get(518065684));
                 return;
             }
-            _Interval = "每天";
+            _Interval = "D";
             if (intervalRadioButton.Checked)
             {
-                _Hour = (int)intervalHourUpDown.Value;
-                _Minute = (int)intervalMinuteUpDown.Value;
-                _IntervalValue = (int)intervalSecondUpDown.Value;
+                _Hour = DateTime.Now.Hour;
+                _Minute = DateTime.Now.Minute;
+                _IntervalValue = (int)(intervalHourUpDown.Value * 60 + intervalMinuteUpDown.Value) + (intervalSecondUpDown.Value > 0 ? 1 : 0);
             }
             else
             {
@@ -2105,29 +2107,28 @@ public sealed class ConnectionEditForm : Form
         _Values[StringResources.Get(518068907)] = TextUtils.GetCurrentDateText();
         _Values[StringResources.Get(518068922)] = StringResources.Get(518065792);
         _Values[StringResources.Get(518072426)] = StringResources.Get(518065792);
-        _Values["ProName"] = projectNameTextBox.Text;
-        _Values["IP"] = hostTextBox.Text;
-        _Values["UserName"] = userNameTextBox.Text;
-        _Values["Password"] = passwordTextBox.Text;
-        _Values["Port"] = portTextBox.Text;
-        _Values["Path"] = remotePathTextBox.Text;
+        _Values["name"] = projectNameTextBox.Text;
+        _Values["server"] = hostTextBox.Text;
+        _Values["username"] = userNameTextBox.Text;
+        _Values["password"] = passwordTextBox.Text;
+        _Values["port"] = portTextBox.Text;
+        _Values["remote_path"] = remotePathTextBox.Text;
         _Values[StringResources.Get(518072102)] = localPathTextBox.Text;
-        _Values["BackupInterval"] = _Interval;
-        _Values["Day"] = _Days;
-        _Values["Month"] = _Mode;
-        _Values["Hour"] = _Hour;
-        _Values["Minute"] = _Minute;
-        _Values["IntervalValue"] = _IntervalValue;
-        _Values["Email"] = (checkBox8.Checked ? 1 : 0);
+        _Values["schedule_type"] = _Interval;
+        _Values["schedule"] = _Days;
+        _Values["schedule_other"] = _Mode;
+        _Values["schedule_begin"] = _Hour.ToString("00") + ":" + _Minute.ToString("00");
+        _Values["schedule_once"] = _IntervalValue;
+        _Values["overwrite"] = (checkBox8.Checked ? 1 : 0);
         _Values[StringResources.Get(518070053)] = (checkBox13.Checked ? 1 : 0);
-        _Values["AutoStart"] = (checkBox9.Checked ? 1 : 0);
-        _Values["Relevance"] = (checkBox10.Checked ? 1 : 0);
+        _Values["replace_exist"] = (checkBox9.Checked ? 1 : 0);
+        _Values["size_limit"] = (checkBox10.Checked ? 1 : 0);
         _Values[StringResources.Get(518069030)] = TextUtils.ToIntOrZero(numericUpDown2.Text);
         _Values[StringResources.Get(518069043)] = TextUtils.ToIntOrZero(numericUpDown1.Text);
-        _Values["ClearDays"] = (radioButton7.Checked ? 1 : 2);
-        _Values["TheOS"] = textBox9.Text;
+        _Values["folder_mode"] = (radioButton7.Checked ? 1 : 2);
+        _Values["folder_list"] = textBox9.Text;
         _Values[StringResources.Get(518069239)] = (radioButton9.Checked ? 1 : 2);
-        _Values["RemotePortPrompt"] = textBox7.Text;
+        _Values["file_list"] = textBox7.Text;
         DatabaseHelper _SqliteData = new DatabaseHelper();
         if (_Id > 0)
         {

@@ -1,0 +1,8 @@
+/// <summary>
+/// FTP 传输模式（FtpClient.SetTransferType 用）
+/// </summary>
+internal enum TransferType
+{
+    BINARY,
+    ASCII
+}

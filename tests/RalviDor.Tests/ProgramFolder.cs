@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+// The program's forms share one display and one current folder: run the tests one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>A fresh program folder (bat.bat, a new database) as the current folder, and reflection on the program's private members.</summary>
+internal static class ProgramFolder
+{
+    public static string Fresh()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "ralvidor-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bat.bat"), Path.Combine(dir, "bat.bat"));
+        Environment.CurrentDirectory = dir;
+        return dir;
+    }
+
+    public static object Call(object target, string name, params object[] args)
+    {
+        Type type = target as Type ?? target.GetType();
+        MethodInfo method = null;
+        foreach (MethodInfo m in type.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static))
+        {
+            if (m.Name == name && m.GetParameters().Length == args.Length)
+                method = m;
+        }
+        try
+        {
+            return method.Invoke(target is Type ? null : target, args);
+        }
+        catch (TargetInvocationException e)
+        {
+            throw e.InnerException;
+        }
+    }
+
+    public static T Field<T>(object target, string name)
+    {
+        return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+    }
+}
+
+/// <summary>Answers every message box the program shows (Yes, or Answer) and keeps its text.</summary>
+internal static class MessageBoxes
+{
+    public static readonly List<string> Texts = new List<string>();
+    public static DialogResult Answer = DialogResult.Yes;
+    /// <summary>Runs on any other modal dialog the program opens (a job dialog, the settings...).</summary>
+    public static Action<Form> OnDialog;
+
+    static MessageBoxes()
+    {
+        Thread poller = new Thread(Poll);
+        poller.IsBackground = true;
+        poller.Start();
+    }
+
+    public static void Clear()
+    {
+        lock (Texts) Texts.Clear();
+        Answer = DialogResult.Yes;
+        OnDialog = null;
+    }
+
+    public static string All()
+    {
+        lock (Texts) return string.Join("\n", Texts);
+    }
+
+    private static void Poll()
+    {
+        HashSet<Form> answered = new HashSet<Form>();
+        while (true)
+        {
+            Thread.Sleep(100);
+            try
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (!form.Modal || !answered.Add(form))
+                        continue;
+                    Form dialog = form;
+                    if (form.GetType().Name != "MessageBoxForm")
+                    {
+                        if (OnDialog != null)
+                            dialog.BeginInvoke((Action)(() => OnDialog(dialog)));
+                        continue;
+                    }
+                    lock (Texts) Texts.Add(ProgramFolder.Field<string>(form, "msgbox_text"));
+                    dialog.BeginInvoke((Action)(() => dialog.DialogResult = Answer));
+                }
+            }
+            catch (InvalidOperationException)
+            {
+            }
+        }
+    }
+}

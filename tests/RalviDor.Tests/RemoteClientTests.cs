@@ -1,0 +1,156 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RalviDor.Tests
+{
+    // Debian's pyftpdlib on a temp tree: "a.txt" (5 B), "b c.txt" (3 B), "sub/x.bin" (11 B)
+    public sealed class FtpServerFixture : IDisposable
+    {
+        public readonly string Root = Path.Combine(Path.GetTempPath(), "rc-" + Guid.NewGuid().ToString("N"));
+        public readonly int Port;
+        private readonly Process _server;
+
+        public FtpServerFixture()
+        {
+            Directory.CreateDirectory(Path.Combine(Root, "sub"));
+            File.WriteAllText(Path.Combine(Root, "a.txt"), "hello");
+            File.WriteAllText(Path.Combine(Root, "b c.txt"), "abc");
+            File.WriteAllText(Path.Combine(Root, "sub", "x.bin"), "hello world");
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            Port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            _server = Process.Start(new ProcessStartInfo("/usr/bin/python3",
+                "-m pyftpdlib -i 127.0.0.1 -p " + Port + " -d " + Root + " -u u -P p -w")
+            { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true });
+            _server.BeginErrorReadLine();
+            _server.BeginOutputReadLine();
+            for (int i = 0; i < 100; i++)
+            {
+                try { using (new TcpClient("127.0.0.1", Port)) return; }
+                catch (SocketException) { Thread.Sleep(100); }
+            }
+            throw new Exception("pyftpdlib did not start");
+        }
+
+        public void Dispose()
+        {
+            if (!_server.HasExited) _server.Kill();
+            _server.WaitForExit(5000);
+            Directory.Delete(Root, true);
+        }
+    }
+
+    public class RemoteClientTests : IClassFixture<FtpServerFixture>
+    {
+        private readonly FtpServerFixture _ftp;
+
+        public RemoteClientTests(FtpServerFixture ftp)
+        {
+            _ftp = ftp;
+        }
+
+        private static Control C(Form form, string name)
+        {
+            return ProgramFolder.Field<Control>(form, name);
+        }
+
+        private static string[] Listed(Form dialog)
+        {
+            return ((DataGridView)C(dialog, "dataGridView1")).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).ToArray();
+        }
+
+        // 测试连接 as the job dialog runs it: status, remote list, double-click into a folder and ".." back.
+        private static string TestConnection(Form dialog)
+        {
+            C(dialog, "statusLabel").Text = "";
+            ProgramFolder.Call(dialog, "button5_Click", null, EventArgs.Empty);
+            for (int i = 0; i < 100 && C(dialog, "statusLabel").Text == "正在测试"; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+            Application.DoEvents();
+            return C(dialog, "statusLabel").Text;
+        }
+
+        private static void DoubleClick(Form dialog, string name)
+        {
+            DataGridView grid = (DataGridView)C(dialog, "dataGridView1");
+            grid.CurrentCell = grid.Rows[Array.IndexOf(Listed(dialog), name)].Cells[1];
+            ProgramFolder.Call(dialog, "dataGridView1_CellDoubleClick", null, null);
+        }
+
+        [Fact]
+        public void TheDialogTestsTheConnectionAndBrowsesTheRemoteFolder()
+        {
+            ProgramFolder.Fresh();
+            MessageBoxes.Clear();
+            ConnectionEditForm dialog = new ConnectionEditForm();
+            dialog.Show();
+            C(dialog, "hostTextBox").Text = "ftp://u:p@127.0.0.1:" + _ftp.Port;
+            ProgramFolder.Call(dialog, "hostTextBox_KeyUp", null, null);
+            Assert.Equal(new[] { "127.0.0.1", "u", "p", _ftp.Port.ToString() },
+                new[] { "hostTextBox", "userNameTextBox", "passwordTextBox", "portTextBox" }.Select(n => C(dialog, n).Text));
+            C(dialog, "remotePathTextBox").Text = "/";
+            Assert.Equal(StringResources.Get(518065968), TestConnection(dialog));
+            Assert.Equal(new[] { "..", "sub", "a.txt", "b c.txt" }, Listed(dialog));
+            DoubleClick(dialog, "sub");
+            Assert.Equal("/sub/", C(dialog, "currentDirLabel").Text);
+            Assert.Equal(new[] { "..", "x.bin" }, Listed(dialog));
+            DoubleClick(dialog, "..");
+            Assert.Equal("/", C(dialog, "remotePathTextBox").Text);
+            Assert.Equal(4, Listed(dialog).Length);
+
+            C(dialog, "passwordTextBox").Text = "wrong";
+            Assert.Equal(StringResources.Get(518066116), TestConnection(dialog));
+
+            // an empty host, user, password or port shows its message and does not connect
+            foreach (string box in new[] { "portTextBox", "passwordTextBox", "userNameTextBox", "hostTextBox" })
+            {
+                C(dialog, box).Text = "";
+                Assert.Equal("", TestConnection(dialog));
+            }
+            Assert.Equal(new[] { 518065368, 518065403, 518065168, 518065193 }.Select(StringResources.Get), MessageBoxes.Texts);
+            dialog.Dispose();
+        }
+
+        [Fact]
+        public void ParsesUnixAndDosListLines()
+        {
+            FileEntry dir = FileEntry.Parse("drwxr-xr-x 1 owner group 4096 Jan 02 2024 name with space");
+            Assert.Equal("name with space", dir.Name);
+            Assert.True(dir.IsDirectory);
+            Assert.Equal(new DateTime(2024, 1, 2), dir.Modified);
+
+            FileEntry file = FileEntry.Parse("-rw-r--r-- 1 owner group 1234 Mar 05 14:20 name");
+            Assert.Equal("name", file.Name);
+            Assert.False(file.IsDirectory);
+            Assert.Equal(1234L, file.Size);
+            DateTime expected = new DateTime(DateTime.Now.Year, 3, 5, 14, 20, 0);
+            if (expected > DateTime.Now.AddDays(1)) expected = expected.AddYears(-1);
+            Assert.Equal(expected, file.Modified);
+
+            FileEntry dosDir = FileEntry.Parse("01-02-24  02:03PM       <DIR>          my folder");
+            Assert.Equal("my folder", dosDir.Name);
+            Assert.True(dosDir.IsDirectory);
+            Assert.Equal(new DateTime(2024, 1, 2, 14, 3, 0), dosDir.Modified);
+
+            FileEntry dosFile = FileEntry.Parse("01-02-24  02:03AM                 1234 report 1.txt");
+            Assert.Equal("report 1.txt", dosFile.Name);
+            Assert.False(dosFile.IsDirectory);
+            Assert.Equal(1234L, dosFile.Size);
+            Assert.Equal(new DateTime(2024, 1, 2, 2, 3, 0), dosFile.Modified);
+
+            Assert.Null(FileEntry.Parse("total 8"));
+            Assert.Null(FileEntry.Parse("drwxr-xr-x 2 owner group 4096 Jan 02 2024 .."));
+        }
+    }
+}
