@@ -15,7 +15,7 @@ public sealed partial class MainForm : Form
 			DataRow row = Row;
 			string status;
 			Form.int_file_count = 0;
-			Form.dgw_backup_list.Rows[Index].Cells["col_status"].Value = "備份中";
+			Form.Invoke(new WorkerDelegate(delegate { Form.dgw_backup_list.Rows[Index].Cells["col_status"].Value = "備份中"; }));
 			Form.printLog(Form.logHead(row) + "開始備份 " + row["remote_path"] + " 到 " + row["local_path"] + "\r\n");
 			string remote_url = "ftp://" + row["server"] + ":" + row["port"];
 			RemoteClient client = new RemoteClient(new Uri(remote_url + row["remote_path"]), row["username"].ToString(), row["password"].ToString());
@@ -37,16 +37,20 @@ public sealed partial class MainForm : Form
 			ht["next_time"] = IdFormatter.Format(Position);
 			db.UpdateRow("backup_list", ht, "id=" + Position);
 			DataRow updated = db.QueryFirstRow(@"SELECT * FROM backup_list WHERE id=" + Position);
-			if (updated != null && Index < Form.dgw_backup_list.Rows.Count)
+			// 清單與排程在介面執行緒上更新
+			Form.Invoke(new WorkerDelegate(delegate
 			{
-				Form.dgw_backup_list.Rows[Index].Cells["col_status"].Value = status;
-				Form.dgw_backup_list.Rows[Index].Cells["col_last_backup_time"].Value = updated["backup_time"];
-				Form.dgw_backup_list.Rows[Index].Cells["col_next_backup_time"].Value = Form.nextTimeText(updated);
-				Form.arl_backup_list[Index] = updated["next_time"].ToString();
-			}
-			Form.bol_stop = false;
-			Form.bol_running = false;
-			Form.getNextschedule();
+				if (updated != null && Index < Form.dgw_backup_list.Rows.Count)
+				{
+					Form.dgw_backup_list.Rows[Index].Cells["col_status"].Value = status;
+					Form.dgw_backup_list.Rows[Index].Cells["col_last_backup_time"].Value = updated["backup_time"];
+					Form.dgw_backup_list.Rows[Index].Cells["col_next_backup_time"].Value = Form.nextTimeText(updated);
+					Form.arl_backup_list[Index] = updated["next_time"].ToString();
+				}
+				Form.bol_stop = false;
+				Form.bol_running = false;
+				Form.getNextschedule();
+			}));
 		}
 	}
 }

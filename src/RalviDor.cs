@@ -895,6 +895,8 @@ public sealed partial class MainForm : Form
 		if (!bol_run)
 			splash.Hide();
 		scheduleTimer.AutoReset = false;
+		scheduleTimer.SynchronizingObject = this;
+		resetti.SynchronizingObject = this;
 		scheduleTimer.Elapsed += new System.Timers.ElapsedEventHandler(scheduleTimer_Elapsed);
 		resetti.AutoReset = true;
 		resetti.Elapsed += new System.Timers.ElapsedEventHandler(resetti_OnTimedEvent);
@@ -1834,6 +1836,12 @@ public sealed partial class MainForm : Form
 	}
 	private void printLog(string items)
 	{
+		if (txt_log.InvokeRequired)
+		{
+			// 備份執行緒的記錄交給介面執行緒寫入（Mono 的控制項不能跨執行緒更新）
+			txt_log.Invoke(new WorkerDelegate(delegate { printLog(items); }));
+			return;
+		}
 		txt_log.Text = items + txt_log.Text;
 		string path = @"log\" + TextUtils.FormatDateNow("yyyy-MM-dd") + ".txt";
 		if (File.Exists(path))

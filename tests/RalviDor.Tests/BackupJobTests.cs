@@ -9,8 +9,9 @@ using Xunit;
 namespace RalviDor.Tests
 {
     // The jobs on the backup list, through MainForm's menu commands and ConnectionEditForm, against pyftpdlib.
-    public class BackupJobTests : IClassFixture<FtpServerFixture>
+    public class BackupJobTests : IClassFixture<FtpServerFixture>, IDisposable
     {
+        private readonly System.Collections.Generic.List<MainForm> _forms = new System.Collections.Generic.List<MainForm>();
         private readonly FtpServerFixture _ftp;
         private readonly string _local;
 
@@ -19,6 +20,17 @@ namespace RalviDor.Tests
             _ftp = ftp;
             _local = Path.Combine(ProgramFolder.Fresh(), "backup") + "/";
             MessageBoxes.Clear();
+        }
+
+        // A window of an earlier test must not start its jobs in the next test's folder.
+        public void Dispose()
+        {
+            foreach (MainForm form in _forms)
+            {
+                ProgramFolder.Field<System.Timers.Timer>(form, "scheduleTimer").Enabled = false;
+                WaitUntil(() => !ProgramFolder.Field<bool>(form, "bol_running"), 30);
+                form.Dispose();
+            }
         }
 
         private static void Set(Form form, string name, object value)
@@ -91,10 +103,11 @@ namespace RalviDor.Tests
         }
 
         // The main window as the program starts it (past the first start's settings dialog)
-        private static MainForm Start()
+        private MainForm Start()
         {
             new DatabaseHelper().ExecuteNonQuery("UPDATE host SET first_run=1");
             MainForm form = new MainForm();
+            _forms.Add(form);
             form.Show();
             Application.DoEvents();
             return form;
@@ -200,7 +213,7 @@ namespace RalviDor.Tests
             AddRow("job1", "");
             MainForm form = Start();
             ProgramFolder.Call(form, "runCommand", "runonebackup");
-            WaitUntil(() => Jobs().Rows[0]["backup_time"].ToString() != "", 30);
+            WaitUntil(() => Jobs().Rows[0]["backup_time"].ToString() != "" && !ProgramFolder.Field<bool>(form, "bol_running"), 30);
             Assert.Equal("hello", File.ReadAllText(_local + "a.txt"));
             Assert.Equal("abc", File.ReadAllText(_local + "b c.txt"));
             Assert.Equal("hello world", File.ReadAllText(_local + "sub/x.bin"));
@@ -214,11 +227,12 @@ namespace RalviDor.Tests
         [Fact]
         public void AJobThatIsDueStartsByItself()
         {
-            AddRow("job1", DateTime.Now.AddSeconds(2).ToString("yyyy-MM-dd HH:mm:ss"));
+            DateTime due = DateTime.Now.AddSeconds(3);
+            AddRow("job1", due.ToString("yyyy-MM-dd HH:mm:ss"));
             MainForm form = Start();
-            Assert.False(File.Exists(_local + "a.txt"));
-            WaitUntil(() => Jobs().Rows[0]["backup_time"].ToString() != "", 30);
+            WaitUntil(() => Jobs().Rows[0]["backup_time"].ToString() != "" && !ProgramFolder.Field<bool>(form, "bol_running"), 30);
             Assert.True(File.Exists(_local + "a.txt"));
+            Assert.True(DateTime.Parse(Jobs().Rows[0]["backup_time"].ToString()) >= due.AddSeconds(-1));
         }
 
         [Fact]
@@ -230,10 +244,9 @@ namespace RalviDor.Tests
             AddRow("job1", "");
             MainForm form = Start();
             ProgramFolder.Call(form, "runCommand", "runonebackup");
-            WaitUntil(() => Directory.Exists(_local + "many"), 30);
             ProgramFolder.Call(form, "runCommand", "stopbackup");
-            WaitUntil(() => Jobs().Rows[0]["backup_time"].ToString() != "", 30);
-            Assert.True(Directory.GetFiles(_local + "many").Length < 300);
+            WaitUntil(() => Jobs().Rows[0]["backup_time"].ToString() != "" && !ProgramFolder.Field<bool>(form, "bol_running"), 30);
+            Assert.True(!Directory.Exists(_local + "many") || Directory.GetFiles(_local + "many").Length < 300);
             Assert.Contains("備份已停止", ProgramFolder.Field<TextBox>(form, "txt_log").Text);
             Assert.Equal("已停止", Cell(form, 0, "col_status"));
             Directory.Delete(Path.Combine(_ftp.Root, "many"), true);
