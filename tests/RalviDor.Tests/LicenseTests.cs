@@ -97,6 +97,16 @@ public class LicenseTests : IDisposable
         Assert.Equal(LC.hc(1, serial), code);
     }
 
+    [Fact]
+    public void License_CheckLeavesTheTitleMarkedUnregistered()
+    {
+        ProgramFolder.Fresh();
+        MainForm form = new MainForm();
+        form.Text = SingleInstanceGuard.WindowTitleSignature;
+        typeof(MainForm).GetMethod("checkLicense", Priv).Invoke(form, null);
+        Assert.Equal(SingleInstanceGuard.WindowTitleSignature + " [未註冊]", form.Text);
+    }
+
     // Only the false branches: making a key that passes would mean writing a key generator.
     [Fact]
     public void License_VerifyRejectsFieldsThatDoNotBelongToTheCode()
