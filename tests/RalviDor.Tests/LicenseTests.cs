@@ -3,54 +3,24 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using LC = TextHelpers.LicenseCrypto;
 
 // Registration: the licence server (stubs/vendor_site.py) always refuses; no valid key exists anywhere.
-[Collection("CurrentDirectory")]
-public class LicenseTests : IDisposable
+public class LicenseTests
 {
-    const BindingFlags Priv = BindingFlags.NonPublic | BindingFlags.Instance;
-    readonly string dir = Path.Combine(Path.GetTempPath(), "ralvidor-lic-" + Guid.NewGuid().ToString("N"));
-    readonly string oldDir = Environment.CurrentDirectory;
-
     public LicenseTests()
     {
-        Directory.CreateDirectory(dir);
-        Environment.CurrentDirectory = dir;
-    }
-
-    public void Dispose()
-    {
-        Environment.CurrentDirectory = oldDir;
-        try { Directory.Delete(dir, true); } catch { }
-    }
-
-    static Process StartVendorSite(out int port)
-    {
-        var l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start(); port = ((IPEndPoint)l.LocalEndpoint).Port; l.Stop();
-        string d = AppDomain.CurrentDomain.BaseDirectory;
-        while (!File.Exists(Path.Combine(d, "stubs", "vendor_site.py"))) d = Path.GetDirectoryName(d.TrimEnd('/'));
-        var p = Process.Start(new ProcessStartInfo("/usr/bin/python3", Path.Combine(d, "stubs", "vendor_site.py") + " " + port)
-            { UseShellExecute = false });
-        for (int i = 0; i < 100; i++)
-        {
-            try { using (new TcpClient("127.0.0.1", port)) return p; } catch (SocketException) { Thread.Sleep(100); }
-        }
-        p.Kill();
-        throw new Exception("vendor_site.py did not start");
+        ProgramFolder.Fresh();
     }
 
     [Fact]
     public void License_RefusedKeyIsNotStored()
     {
         int port;
-        Process site = StartVendorSite(out port);
+        Process site = ProgramFolder.StartServer("/usr/bin/python3", Path.Combine(ProgramFolder.Stubs, "vendor_site.py") + " {0}", out port);
         IWebProxy oldProxy = WebRequest.DefaultWebProxy;
         int oldLimit = ServicePointManager.DefaultConnectionLimit;
         WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
@@ -65,9 +35,9 @@ public class LicenseTests : IDisposable
             if (!(d is LicenseForm)) return;
             try
             {
-                code = ((TextBox)typeof(LicenseForm).GetField("tbUserName", Priv).GetValue(d)).Text;
-                ((TextBox)typeof(LicenseForm).GetField("tbNameNetwork", Priv).GetValue(d)).Text = new string('7', 40);
-                typeof(LicenseForm).GetMethod("btnSaveValuse_Click", Priv).Invoke(d, new object[] { null, EventArgs.Empty });
+                code = ProgramFolder.Field<TextBox>(d, "tbUserName").Text;
+                ProgramFolder.Field<TextBox>(d, "tbNameNetwork").Text = new string('7', 40);
+                ProgramFolder.Call(d, "btnSaveValuse_Click", null, EventArgs.Empty);
             }
             catch (Exception e) { error = e; }
             finally { d.Close(); }
@@ -100,10 +70,9 @@ public class LicenseTests : IDisposable
     [Fact]
     public void License_CheckLeavesTheTitleMarkedUnregistered()
     {
-        ProgramFolder.Fresh();
         MainForm form = new MainForm();
         form.Text = SingleInstanceGuard.WindowTitleSignature;
-        typeof(MainForm).GetMethod("checkLicense", Priv).Invoke(form, null);
+        ProgramFolder.Call(form, "checkLicense");
         Assert.Equal(SingleInstanceGuard.WindowTitleSignature + " [未註冊]", form.Text);
     }
 

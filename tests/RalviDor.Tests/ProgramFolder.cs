@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -18,6 +21,36 @@ internal static class ProgramFolder
         File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bat.bat"), Path.Combine(dir, "bat.bat"));
         Environment.CurrentDirectory = dir;
         return dir;
+    }
+
+    /// <summary>The repository's stubs/ folder (the test runs in tests/RalviDor.Tests/bin/CONFIG/net48/).</summary>
+    public static readonly string Stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs"));
+
+    /// <summary>Starts a local server (its arguments take {0} for the port) on a free port of 127.0.0.1 and waits until it listens.</summary>
+    public static Process StartServer(string program, string arguments, out int port)
+    {
+        TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+        free.Start();
+        port = ((IPEndPoint)free.LocalEndpoint).Port;
+        free.Stop();
+        Process server = Process.Start(new ProcessStartInfo(program, string.Format(arguments, port))
+        { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true });
+        server.BeginErrorReadLine();
+        server.BeginOutputReadLine();
+        for (int i = 0; i < 100; i++)
+        {
+            try
+            {
+                using (new TcpClient("127.0.0.1", port))
+                    return server;
+            }
+            catch (SocketException)
+            {
+                Thread.Sleep(100);
+            }
+        }
+        server.Kill();
+        throw new Exception(program + " " + arguments + " did not start");
     }
 
     public static object Call(object target, string name, params object[] args)

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -23,21 +22,7 @@ namespace RalviDor.Tests
             File.WriteAllText(Path.Combine(Root, "a.txt"), "hello");
             File.WriteAllText(Path.Combine(Root, "b c.txt"), "abc");
             File.WriteAllText(Path.Combine(Root, "sub", "x.bin"), "hello world");
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            Port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            _server = Process.Start(new ProcessStartInfo("/usr/bin/python3",
-                "-m pyftpdlib -i 127.0.0.1 -p " + Port + " -d " + Root + " -u u -P p -w")
-            { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true });
-            _server.BeginErrorReadLine();
-            _server.BeginOutputReadLine();
-            for (int i = 0; i < 100; i++)
-            {
-                try { using (new TcpClient("127.0.0.1", Port)) return; }
-                catch (SocketException) { Thread.Sleep(100); }
-            }
-            throw new Exception("pyftpdlib did not start");
+            _server = ProgramFolder.StartServer("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p {0} -d " + Root + " -u u -P p -w", out Port);
         }
 
         public void Dispose()

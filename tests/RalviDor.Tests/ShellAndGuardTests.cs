@@ -12,7 +12,7 @@ public class ShellAndGuardTests
 {
     // tests/RalviDor.Tests/bin/CONFIG/net48/ -> the program's bin/CONFIG/net48/ and stubs/
     private static readonly string Here = AppDomain.CurrentDomain.BaseDirectory;
-    private static readonly string Stubs = Path.GetFullPath(Path.Combine(Here, "../../../../../stubs"));
+    private static readonly string Stubs = ProgramFolder.Stubs;
     private static readonly string Bin = Path.GetFullPath(Path.Combine(Here, "../../../../../bin", new DirectoryInfo(Here).Parent.Name, "net48"));
 
     [Fact]

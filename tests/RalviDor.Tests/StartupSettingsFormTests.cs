@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -12,8 +11,7 @@ public class StartupSettingsFormTests
 
     private static void Click(StartupSettingsForm form, string handler)
     {
-        typeof(StartupSettingsForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
-            .Invoke(form, new object[] { form, EventArgs.Empty });
+        ProgramFolder.Call(form, handler, form, EventArgs.Empty);
     }
 
     private static string Autostart()
