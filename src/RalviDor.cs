@@ -84,6 +84,7 @@ public sealed partial class MainForm : Form
 	private int int_total_file;
 	private bool bol_running;
 	private bool bol_stop;
+	private bool bol_restoring;
 	private string str_last_date = TextUtils.FormatDateNow("yyyy-MM-dd");
 	ArrayList arl_backup_list = new ArrayList();
 	ArrayList arl_bol_next_backup = new ArrayList();
@@ -905,11 +906,11 @@ public sealed partial class MainForm : Form
 		if (bol_run)
 		{
 			// 視窗顯示完成後再縮到系統托盤（Mono 在 Load 中變更 ShowInTaskbar 會卡住）
+			// 先重建視窗再最小化，由 MainForm_Resize 隱藏（X11 在視窗管理器最小化前隱藏會留下空白視窗）
 			BeginInvoke((MethodInvoker)delegate
 			{
-				WindowState = FormWindowState.Minimized;
-				this.Hide();
 				ShowInTaskbar = false;
+				WindowState = FormWindowState.Minimized;
 			});
 			return;
 		}
@@ -1193,7 +1194,7 @@ public sealed partial class MainForm : Form
 	}
 	private void MainForm_Resize(object sender, EventArgs e)
 	{
-		if (WindowState == FormWindowState.Minimized)
+		if (WindowState == FormWindowState.Minimized && !bol_restoring)
 		{
 			ShowInTaskbar = false;
 			this.Hide();
@@ -1215,9 +1216,7 @@ public sealed partial class MainForm : Form
 			{
 				if (WindowState == FormWindowState.Minimized)
 				{
-					Show();
-					WindowState = FormWindowState.Normal;
-					Activate();
+					show_form_Click(sender, e);
 				}
 			}
 		}
@@ -1227,7 +1226,10 @@ public sealed partial class MainForm : Form
 	}
 	private void show_form_Click(object sender, System.EventArgs e)
 	{
+		// Mono 在 Show() 時仍以最小化狀態觸發 Resize，還原期間不可再隱藏
+		bol_restoring = true;
 		Show();
+		bol_restoring = false;
 		WindowState = FormWindowState.Normal;
 		Activate();
 	}

@@ -42,19 +42,44 @@ namespace RalviDor.Tests
         }
 
         [Fact]
-        public void AStartWithAnArgumentWhileAutostartIsOnStartsInTheTray()
+        public void AStartWithAnArgumentWhileAutostartIsOnStartsInTheTrayAndComesBackWithItsMenu()
         {
             new DatabaseHelper().ExecuteNonQuery("UPDATE host SET autostart=1");
             MainForm form = new MainForm(new[] { "启动" });
             form.Show();
-            for (int i = 0; i < 50 && form.ShowInTaskbar; i++)
+            Pump(() => !form.Visible && !form.ShowInTaskbar);
+            Assert.False(form.Visible || form.ShowInTaskbar);
+            Assert.True(ProgramFolder.Field<NotifyIcon>(form, "ntf_icon").Visible);
+            ToolStripMenuItem about = ProgramFolder.Field<ToolStripMenuItem>(form, "about");
+            // 顯示介面, then rounds of minimise -> 顯示介面, and 隱藏介面 -> a left click on the tray icon
+            for (int round = 0; round < 4; round++)
+            {
+                if (round == 3)
+                {
+                    ProgramFolder.Call(form, "hide_form_Click", form, EventArgs.Empty);
+                    ProgramFolder.Call(form, "ntf_icon_MouseClick", form, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                }
+                else
+                {
+                    ProgramFolder.Call(form, "show_form_Click", form, EventArgs.Empty);
+                }
+                Pump(() => false);
+                Assert.True(form.Visible && about.Visible, "round " + round);
+                Assert.Equal(FormWindowState.Normal, form.WindowState);
+                form.WindowState = FormWindowState.Minimized;
+                Pump(() => !form.Visible);
+                Assert.False(form.Visible);
+            }
+            form.Dispose();
+        }
+
+        private static void Pump(Func<bool> done)
+        {
+            for (int i = 0; i < 20 && !done(); i++)
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(100);
             }
-            Assert.False(form.Visible || form.ShowInTaskbar);
-            Assert.True(ProgramFolder.Field<NotifyIcon>(form, "ntf_icon").Visible);
-            form.Dispose();
         }
 
         [Fact]
