@@ -1360,6 +1360,7 @@ public sealed partial class MainForm : Form
 				ht["schedule_once"] = dr["schedule_once"];
 				ht["sub_folder"] = dr["sub_folder"];
 				ht["overwrite"] = dr["overwrite"];
+				ht["replace_exist"] = dr["replace_exist"];
 				ht["size_limit"] = dr["size_limit"];
 				ht["size_min"] = dr["size_min"];
 				ht["size_max"] = dr["size_max"];

@@ -354,4 +354,9 @@ internal static class StringResources
         }
         return string.Empty;
     }
+
+    public static string gs(int id)
+    {
+        return Get(id);
+    }
 }

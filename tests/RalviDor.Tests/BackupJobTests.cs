@@ -169,10 +169,12 @@ namespace RalviDor.Tests
         public void CopyAddsACopyOfTheJob()
         {
             AddRow("job1", "");
+            new DatabaseHelper().ExecuteNonQuery("UPDATE backup_list SET replace_exist='1'");
             MainForm form = Start();
             ProgramFolder.Call(form, "runCommand", "copy");
             Assert.Equal(2, Jobs().Rows.Count);
             Assert.Equal("job1 - 複製", Jobs().Rows[1]["name"]);
+            Assert.Equal("1", Jobs().Rows[1]["replace_exist"]);
             Assert.Equal("job1 - 複製", Cell(form, 1, "col_path"));
         }
 

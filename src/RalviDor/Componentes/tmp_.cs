@@ -16,7 +16,7 @@ internal sealed class TextUtils
         {
             Byte[] pageData = _w.DownloadData(url);
             string formato = codificacion;
-            if (formato == StringResources.Get(518076833))
+            if (formato == StringResources.gs(518076833))
             {
                 cc = System.Text.Encoding.UTF8.GetString(pageData);
             }
@@ -38,16 +38,16 @@ internal sealed class TextUtils
         {
             string _posData = datos_bm;
             System.Net.ServicePointManager.Expect100Continue = false;
-            Byte[] _datos = System.Text.Encoding.GetEncoding(StringResources.Get(518076853)).GetBytes(_posData);
+            Byte[] _datos = System.Text.Encoding.GetEncoding(StringResources.gs(518076853)).GetBytes(_posData);
             System.Net.WebClient _cliente = new System.Net.WebClient();
-            _cliente.Headers.Add(StringResources.Get(518076856), StringResources.Get(518076821));
-            Byte[] _resp_bytes = _cliente.UploadData(url, StringResources.Get(518077053), _datos);
-            string _cadena_respuesta = System.Text.Encoding.GetEncoding(StringResources.Get(518076853)).GetString(_resp_bytes);
+            _cliente.Headers.Add(StringResources.gs(518076856), StringResources.gs(518076821));
+            Byte[] _resp_bytes = _cliente.UploadData(url, StringResources.gs(518077053), _datos);
+            string _cadena_respuesta = System.Text.Encoding.GetEncoding(StringResources.gs(518076853)).GetString(_resp_bytes);
             return _cadena_respuesta;
         }
         catch (Exception _error)
         {
-            return StringResources.Get(518076994) + _error.Message;
+            return StringResources.gs(518076994) + _error.Message;
         }
     }
 
@@ -150,12 +150,12 @@ internal sealed class TextUtils
 
     public static bool IsPatternOneMatch(string cadena)
     {
-        return System.Text.RegularExpressions.Regex.IsMatch(cadena, StringResources.Get(518077012));
+        return System.Text.RegularExpressions.Regex.IsMatch(cadena, StringResources.gs(518077012));
     }
 
     public static bool IsPatternTwoMatch(string fecha)
     {
-        return System.Text.RegularExpressions.Regex.IsMatch(fecha, StringResources.Get(518077083));
+        return System.Text.RegularExpressions.Regex.IsMatch(fecha, StringResources.gs(518077083));
     }
 
     public static bool IsDateTime(string _cadena)
@@ -172,7 +172,7 @@ internal sealed class TextUtils
     public static string RemoveControlCharacters(string _cadena)
     {
         string _texto = _cadena;
-        return System.Text.RegularExpressions.Regex.Replace(_texto, StringResources.Get(518077256) + System.Convert.ToChar(8) + StringResources.Get(518077264) + System.Convert.ToChar(9) + StringResources.Get(518077264) + System.Convert.ToChar(10) + StringResources.Get(518077264) + System.Convert.ToChar(13) + StringResources.Get(518075386), string.Empty);
+        return System.Text.RegularExpressions.Regex.Replace(_texto, StringResources.gs(518077256) + System.Convert.ToChar(8) + StringResources.gs(518077264) + System.Convert.ToChar(9) + StringResources.gs(518077264) + System.Convert.ToChar(10) + StringResources.gs(518077264) + System.Convert.ToChar(13) + StringResources.gs(518075386), string.Empty);
     }
 
     /*
@@ -185,50 +185,50 @@ internal sealed class TextUtils
     {
         string _form_min = string.Empty;
         string _form_may = string.Empty;
-        if (_tipo == StringResources.Get(518077272))
+        if (_tipo == StringResources.gs(518077272))
         {
-            _form_min = StringResources.Get(518077382);
+            _form_min = StringResources.gs(518077382);
             _form_may = string.Empty;
         }
-        else if (_tipo == StringResources.Get(518077230))
+        else if (_tipo == StringResources.gs(518077230))
         {
-            _form_min = StringResources.Get(518077405);
+            _form_min = StringResources.gs(518077405);
             _form_may = string.Empty;
         }
-        else if (_tipo == StringResources.Get(518077233))
+        else if (_tipo == StringResources.gs(518077233))
         {
-            _form_min = StringResources.Get(518077354);
+            _form_min = StringResources.gs(518077354);
             _form_may = string.Empty;
         }
-        else if (_tipo == StringResources.Get(518077191))
+        else if (_tipo == StringResources.gs(518077191))
         {
-            _form_min = StringResources.Get(518077373);
+            _form_min = StringResources.gs(518077373);
             _form_may = string.Empty;
         }
-        else if (_tipo == StringResources.Get(518077195))
+        else if (_tipo == StringResources.gs(518077195))
         {
-            _form_min = StringResources.Get(518077331);
+            _form_min = StringResources.gs(518077331);
             _form_may = string.Empty;
         }
-        else if (_tipo == StringResources.Get(518077215))
+        else if (_tipo == StringResources.gs(518077215))
         {
-            _form_min = StringResources.Get(518077545);
+            _form_min = StringResources.gs(518077545);
             _form_may = string.Empty;
         }
-        else if (_tipo == StringResources.Get(518077412))
+        else if (_tipo == StringResources.gs(518077412))
         {
-            _form_min = StringResources.Get(518077563);
+            _form_min = StringResources.gs(518077563);
             _form_may = string.Empty;
         }
-        else if (_tipo == StringResources.Get(518077419))
+        else if (_tipo == StringResources.gs(518077419))
         {
-            _form_min = StringResources.Get(518077480);
+            _form_min = StringResources.gs(518077480);
             _form_may = string.Empty;
         }
-        else if (_tipo == StringResources.Get(518077426))
+        else if (_tipo == StringResources.gs(518077426))
         {
-            _form_min = StringResources.Get(518077444);
-            _form_may = StringResources.Get(518077463);
+            _form_min = StringResources.gs(518077444);
+            _form_may = StringResources.gs(518077463);
         }
 
         if (_form_min.Length == 0) return cad;
@@ -239,9 +239,9 @@ internal sealed class TextUtils
     public static string[] MatchAllValues(string url, string _filtro)
     {
         string _formt = string.Empty;
-        if (_filtro == StringResources.Get(518077470))
+        if (_filtro == StringResources.gs(518077470))
         {
-            _formt = StringResources.Get(518077670);
+            _formt = StringResources.gs(518077670);
         }
 
         System.Text.RegularExpressions.MatchCollection doc = System.Text.RegularExpressions.Regex.Matches(url, _formt);
@@ -330,7 +330,7 @@ internal sealed class TextUtils
 
     public static int DateDiffFromText(string _unidad_medida_intervalo, string _fecha_compara)
     {
-        return DateDiffFromStrings(StringResources.Get(518076867), _unidad_medida_intervalo, _fecha_compara);
+        return DateDiffFromStrings(StringResources.gs(518076867), _unidad_medida_intervalo, _fecha_compara);
     }
 
     public static int DateDiffFromStrings(string _unidad_medida_intervalo, string _fecha, string _fechacompara)
@@ -362,27 +362,27 @@ internal sealed class TextUtils
     {
         System.TimeSpan t = _fecha - _fechacompara;
 
-        if (_unidad_medida_intervalo == StringResources.Get(518077688))
+        if (_unidad_medida_intervalo == StringResources.gs(518077688))
         {
             return (_fecha.Year - _fechacompara.Year);
         }
-        else if (_unidad_medida_intervalo == StringResources.Get(518077645))
+        else if (_unidad_medida_intervalo == StringResources.gs(518077645))
         {
             return (_fecha.Month - _fechacompara.Month + 12 * (_fecha.Year - _fechacompara.Year));
         }
-        else if (_unidad_medida_intervalo == StringResources.Get(518077649))
+        else if (_unidad_medida_intervalo == StringResources.gs(518077649))
         {
             return (TruncateToInt(t.TotalDays)) / 7;
         }
-        else if (_unidad_medida_intervalo == StringResources.Get(518076867))
+        else if (_unidad_medida_intervalo == StringResources.gs(518076867))
         {
             return TruncateToInt(t.TotalDays);
         }
-        else if (_unidad_medida_intervalo == StringResources.Get(518077603))
+        else if (_unidad_medida_intervalo == StringResources.gs(518077603))
         {
             return TruncateToInt(t.TotalHours);
         }
-        else if (_unidad_medida_intervalo == StringResources.Get(518077611))
+        else if (_unidad_medida_intervalo == StringResources.gs(518077611))
         {
             return TruncateToInt(t.TotalMinutes);
         }
@@ -476,11 +476,11 @@ internal sealed class TextUtils
 	 */
     public static string UrlEncodeWith(string cadena, string _codificacion)
     {
-        if (_codificacion == StringResources.Get(518076833))
+        if (_codificacion == StringResources.gs(518076833))
         {
             return System.Web.HttpUtility.UrlEncode(cadena);
         }
-        return System.Web.HttpUtility.UrlEncode(cadena, System.Text.Encoding.GetEncoding(StringResources.Get(518076853)));
+        return System.Web.HttpUtility.UrlEncode(cadena, System.Text.Encoding.GetEncoding(StringResources.gs(518076853)));
     }
 
     /*
@@ -495,13 +495,13 @@ internal sealed class TextUtils
     {
         string _cadena = string.Empty;
         Byte[] _array;
-        if ((_tipo_codificacion == StringResources.Get(518076833)) || (_tipo_codificacion == StringResources.Get(518077617)))
+        if ((_tipo_codificacion == StringResources.gs(518076833)) || (_tipo_codificacion == StringResources.gs(518077617)))
         {
             _array = System.Text.Encoding.UTF8.GetBytes(_string_codificar_64);
         }
         else
         {
-            _array = System.Text.Encoding.GetEncoding(StringResources.Get(518076853)).GetBytes(_string_codificar_64);
+            _array = System.Text.Encoding.GetEncoding(StringResources.gs(518076853)).GetBytes(_string_codificar_64);
         }
         try
         {
@@ -529,13 +529,13 @@ internal sealed class TextUtils
         Byte[] _array = System.Convert.FromBase64String(_string_codificar_64);
         try
         {
-            if ((_tipo_codificacion == StringResources.Get(518076833)) || (_tipo_codificacion == StringResources.Get(518077617)))
+            if ((_tipo_codificacion == StringResources.gs(518076833)) || (_tipo_codificacion == StringResources.gs(518077617)))
             {
                 _cadena = System.Text.Encoding.UTF8.GetString(_array);
             }
-            else if ((_tipo_codificacion == StringResources.Get(518076853)) || (_tipo_codificacion == StringResources.Get(518077574)))
+            else if ((_tipo_codificacion == StringResources.gs(518076853)) || (_tipo_codificacion == StringResources.gs(518077574)))
             {
-                _cadena = System.Text.Encoding.GetEncoding(StringResources.Get(518076853)).GetString(_array);
+                _cadena = System.Text.Encoding.GetEncoding(StringResources.gs(518076853)).GetString(_array);
             }
             else
             {
@@ -554,7 +554,7 @@ internal sealed class TextUtils
 	 */
     public static string HashPasswordForConfig(string _contraseña)
     {
-        return System.Web.Security.FormsAuthentication.HashPasswordForStoringInConfigFile(_contraseña, StringResources.Get(518077580));
+        return System.Web.Security.FormsAuthentication.HashPasswordForStoringInConfigFile(_contraseña, StringResources.gs(518077580));
     }
 
     /*
@@ -599,21 +599,21 @@ internal sealed class TextUtils
     public static string FormatDateNow(string _formato_fecha)
     {
         string dtf = string.Empty;
-        if (_formato_fecha == StringResources.Get(518077586))
+        if (_formato_fecha == StringResources.gs(518077586))
         {
-            dtf = StringResources.Get(518074973);
+            dtf = StringResources.gs(518074973);
         }
-        else if (_formato_fecha == StringResources.Get(518077799) || _formato_fecha == string.Empty)
+        else if (_formato_fecha == StringResources.gs(518077799) || _formato_fecha == string.Empty)
         {
-            dtf = StringResources.Get(518077768);
+            dtf = StringResources.gs(518077768);
         }
-        else if (_formato_fecha == StringResources.Get(518077800))
+        else if (_formato_fecha == StringResources.gs(518077800))
         {
-            dtf = StringResources.Get(518077742);
+            dtf = StringResources.gs(518077742);
         }
-        else if (_formato_fecha == StringResources.Get(518077818))
+        else if (_formato_fecha == StringResources.gs(518077818))
         {
-            dtf = StringResources.Get(518077759);
+            dtf = StringResources.gs(518077759);
         }
         else
         {
@@ -631,31 +631,31 @@ internal sealed class TextUtils
     {
         int _numero = 0;
         string dia = System.DateTime.Today.DayOfWeek.ToString();
-        if (dia == StringResources.Get(518077706))
+        if (dia == StringResources.gs(518077706))
         {
             _numero = 1;
         }
-        else if (dia == StringResources.Get(518077725))
+        else if (dia == StringResources.gs(518077725))
         {
             _numero = 2;
         }
-        else if (dia == StringResources.Get(518077935))
+        else if (dia == StringResources.gs(518077935))
         {
             _numero = 3;
         }
-        else if (dia == StringResources.Get(518077951))
+        else if (dia == StringResources.gs(518077951))
         {
             _numero = 4;
         }
-        else if (dia == StringResources.Get(518077888))
+        else if (dia == StringResources.gs(518077888))
         {
             _numero = 5;
         }
-        else if (dia == StringResources.Get(518077907))
+        else if (dia == StringResources.gs(518077907))
         {
             _numero = 6;
         }
-        else if (dia == StringResources.Get(518077860))
+        else if (dia == StringResources.gs(518077860))
         {
             _numero = 7;
         }
@@ -677,15 +677,15 @@ internal sealed class TextUtils
 	 */
     public static string EscapeAndWrap(string textAbuscar)
     {
-        textAbuscar = textAbuscar.Replace(StringResources.Get(518075135), StringResources.Get(518077879)).Replace(StringResources.Get(518075045), StringResources.Get(518077886)).Replace(StringResources.Get(518077829), StringResources.Get(518077837)).Replace(StringResources.Get(518076440), StringResources.Get(518077844));
-        string cadenaResultante = TextUtils.JoinArray(TextUtils.SplitText(textAbuscar, StringResources.Get(518075927)), StringResources.Get(518077851));
-        cadenaResultante = StringResources.Get(518078077) + cadenaResultante + StringResources.Get(518078036);
+        textAbuscar = textAbuscar.Replace(StringResources.gs(518075135), StringResources.gs(518077879)).Replace(StringResources.gs(518075045), StringResources.gs(518077886)).Replace(StringResources.gs(518077829), StringResources.gs(518077837)).Replace(StringResources.gs(518076440), StringResources.gs(518077844));
+        string cadenaResultante = TextUtils.JoinArray(TextUtils.SplitText(textAbuscar, StringResources.gs(518075927)), StringResources.gs(518077851));
+        cadenaResultante = StringResources.gs(518078077) + cadenaResultante + StringResources.gs(518078036);
         return cadenaResultante;
     }
 
     public static string FixSymbols(string textAbuscar)
     {
-        return textAbuscar.Replace(StringResources.Get(518075663), StringResources.Get(518075671)).Replace(StringResources.Get(518074951), StringResources.Get(518075677)).Replace(StringResources.Get(518075875), StringResources.Get(518075883)).Replace(StringResources.Get(518075889), StringResources.Get(518075897)).Replace(StringResources.Get(518075855), StringResources.Get(518075863)).Replace(StringResources.Get(518075869), StringResources.Get(518075813)).Replace(StringResources.Get(518075819), StringResources.Get(518075827)).Replace(StringResources.Get(518075833), StringResources.Get(518075777)).Replace(StringResources.Get(518075799), StringResources.Get(518075807)).Replace(StringResources.Get(518076005), StringResources.Get(518076013)).Replace(StringResources.Get(518076019), StringResources.Get(518076027));
+        return textAbuscar.Replace(StringResources.gs(518075663), StringResources.gs(518075671)).Replace(StringResources.gs(518074951), StringResources.gs(518075677)).Replace(StringResources.gs(518075875), StringResources.gs(518075883)).Replace(StringResources.gs(518075889), StringResources.gs(518075897)).Replace(StringResources.gs(518075855), StringResources.gs(518075863)).Replace(StringResources.gs(518075869), StringResources.gs(518075813)).Replace(StringResources.gs(518075819), StringResources.gs(518075827)).Replace(StringResources.gs(518075833), StringResources.gs(518075777)).Replace(StringResources.gs(518075799), StringResources.gs(518075807)).Replace(StringResources.gs(518076005), StringResources.gs(518076013)).Replace(StringResources.gs(518076019), StringResources.gs(518076027));
     }
 
     public static bool PingHost(string cad)
@@ -693,7 +693,7 @@ internal sealed class TextUtils
         System.Net.NetworkInformation.Ping p = new System.Net.NetworkInformation.Ping();
         System.Net.NetworkInformation.PingOptions _pingOptions = new System.Net.NetworkInformation.PingOptions();
         _pingOptions.DontFragment = true;
-        string data = StringResources.Get(518078042);
+        string data = StringResources.gs(518078042);
         byte[] _buffer = System.Text.Encoding.ASCII.GetBytes(data);
         int _tiemout = 1000;
 

@@ -16,19 +16,19 @@ internal sealed class SystemUtils
         try
         {
             string ruta;
-            if (System.IO.File.Exists(StringResources.Get(518078343)))
+            if (System.IO.File.Exists(StringResources.gs(518078343)))
             {
-                ruta = StringResources.Get(518078343);
+                ruta = StringResources.gs(518078343);
             }
             else
             {
-                if (System.IO.File.Exists(StringResources.Get(518070382)))
+                if (System.IO.File.Exists(StringResources.gs(518070382)))
                 {
-                    ruta = StringResources.Get(518070382);
+                    ruta = StringResources.gs(518070382);
                 }
                 else
                 {
-                    Microsoft.Win32.RegistryKey _registro = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(StringResources.Get(518070367));
+                    Microsoft.Win32.RegistryKey _registro = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(StringResources.gs(518070367));
                     object _valor = _registro.GetValue(string.Empty);     //obtenemos la ruta del valor registro
                     ruta = _valor.ToString();  //convertimos a cadena
                     _registro.Close();     //cerramos el registro 
@@ -44,11 +44,11 @@ internal sealed class SystemUtils
             string comando;
             if (_llaveObtenida == string.Empty)
             {
-                comando = string.Format(StringResources.Get(518070286), StripQuotes(_nombre_equipo), StripQuotes(_dir_work));
+                comando = string.Format(StringResources.gs(518070286), StripQuotes(_nombre_equipo), StripQuotes(_dir_work));
             }
             else
             {
-                comando = string.Format(StringResources.Get(518070502), StripQuotes(_nombre_equipo), StripQuotes(_dir_work), StripQuotes(_llaveObtenida));
+                comando = string.Format(StringResources.gs(518070502), StripQuotes(_nombre_equipo), StripQuotes(_dir_work), StripQuotes(_llaveObtenida));
             }
 
             //primera parte método carga proceso
@@ -85,14 +85,14 @@ internal sealed class SystemUtils
     public static string GetWmiValue()
     {
         System.Management.ConnectionOptions _conexion = new System.Management.ConnectionOptions();        //preparamos la nueva conexion
-        System.Management.ManagementScope _alcance = new System.Management.ManagementScope(StringResources.Get(518070520), _conexion);
-        System.Management.ObjectQuery _consulta = new System.Management.ObjectQuery(StringResources.Get(518070486));
+        System.Management.ManagementScope _alcance = new System.Management.ManagementScope(StringResources.gs(518070520), _conexion);
+        System.Management.ObjectQuery _consulta = new System.Management.ObjectQuery(StringResources.gs(518070486));
         System.Management.ManagementObjectSearcher _busqueda = new System.Management.ManagementObjectSearcher(_alcance, _consulta);
         System.Management.ManagementObjectCollection _coleccion = _busqueda.Get();     //obtenemos colección
         string _id_serial_pc = null;    //inicializamos la variable
         foreach (System.Management.ManagementObject seres in _coleccion)
         {
-            _id_serial_pc = seres[StringResources.Get(518070407)].ToString();    //sacamos el valor de la colección según columna
+            _id_serial_pc = seres[StringResources.gs(518070407)].ToString();    //sacamos el valor de la colección según columna
         }
         return _id_serial_pc;
     }
@@ -100,30 +100,30 @@ internal sealed class SystemUtils
     public static string[,] ParseMatchesTable(string key, string texto, string filtrar)
     {
         string patron = string.Empty;
-        if (key == StringResources.Get(518070420))
+        if (key == StringResources.gs(518070420))
         {
-            patron = StringResources.Get(518070648);
+            patron = StringResources.gs(518070648);
         }
-        else if (key == StringResources.Get(518077412))
+        else if (key == StringResources.gs(518077412))
         {
-            patron = StringResources.Get(518070536);
+            patron = StringResources.gs(518070536);
         }
-        else if (key == StringResources.Get(518070631))
+        else if (key == StringResources.gs(518070631))
         {
-            patron = StringResources.Get(518070732);
+            patron = StringResources.gs(518070732);
         }
-        else if (key == StringResources.Get(518070637))
+        else if (key == StringResources.gs(518070637))
         {
-            patron = StringResources.Get(518070670);
+            patron = StringResources.gs(518070670);
         }
-        else if (key == StringResources.Get(518070643))
+        else if (key == StringResources.gs(518070643))
         {
-            patron = StringResources.Get(518070876);
+            patron = StringResources.gs(518070876);
         }
         else
         {
             string[,] Atago = new string[1, 1];
-            Atago[0, 0] = StringResources.Get(518074649);
+            Atago[0, 0] = StringResources.gs(518074649);
             return Atago;
         }
         System.Text.RegularExpressions.MatchCollection doc = System.Text.RegularExpressions.Regex.Matches(texto, patron);
@@ -132,16 +132,16 @@ internal sealed class SystemUtils
         string valarray = string.Empty;
         foreach (System.Text.RegularExpressions.Match m in doc)
         {
-            string valuestring = m.Groups[StringResources.Get(518071159)].Value.ToString();
+            string valuestring = m.Groups[StringResources.gs(518071159)].Value.ToString();
 
-            if (valarray.IndexOf(StringResources.Get(518077264) + valuestring + StringResources.Get(518077264)) == -1)
+            if (valarray.IndexOf(StringResources.gs(518077264) + valuestring + StringResources.gs(518077264)) == -1)
             {
                 i++;
                 string _filename = string.Empty;
 
-                if (valuestring.IndexOf(StringResources.Get(518075045)) != -1)
+                if (valuestring.IndexOf(StringResources.gs(518075045)) != -1)
                 {
-                    string[] test = TextUtils.SplitText(valuestring, StringResources.Get(518075045));
+                    string[] test = TextUtils.SplitText(valuestring, StringResources.gs(518075045));
                     _filename = test[test.Length - 1];
                 }
                 else
@@ -151,7 +151,7 @@ internal sealed class SystemUtils
                 cadena[i, 0] = _filename;
                 cadena[i, 1] = valuestring;
                 cadena[i, 2] = ResolveRelativePath(valuestring, filtrar);
-                valarray = valarray + StringResources.Get(518077264) + valuestring + StringResources.Get(518077264);
+                valarray = valarray + StringResources.gs(518077264) + valuestring + StringResources.gs(518077264);
             }
             cadena[0, 0] = i.ToString();
         }
@@ -165,59 +165,59 @@ internal sealed class SystemUtils
         int isolutepath = 0;
         string[] pathparts = new string[10];
         string[] frankauto = new string[10];
-        if ((cadena == string.Empty) || (_path_base == string.Empty) || (cadena == StringResources.Get(518071162)) || (_path_base == StringResources.Get(518071162)))
+        if ((cadena == string.Empty) || (_path_base == string.Empty) || (cadena == StringResources.gs(518071162)) || (_path_base == StringResources.gs(518071162)))
         {
             filterURL = cadena;
             return filterURL;
         }
-        if (_path_base.ToLower().Substring(0, 7) != StringResources.Get(518071118))
+        if (_path_base.ToLower().Substring(0, 7) != StringResources.gs(518071118))
         {
-            _path_base = StringResources.Get(518071118) + _path_base;
+            _path_base = StringResources.gs(518071118) + _path_base;
         }
 
         //se usa barra horizontal que no tiene tilde '/' y elimina la barra normal '\'
-        _path_base = _path_base.Replace('\\', '/').Replace(StringResources.Get(518071120), StringResources.Get(518071078));
+        _path_base = _path_base.Replace('\\', '/').Replace(StringResources.gs(518071120), StringResources.gs(518071078));
         cadena = cadena.Replace('\\', '/');
 
-        if (_path_base.Substring(_path_base.Length - 1) != StringResources.Get(518075045))
+        if (_path_base.Substring(_path_base.Length - 1) != StringResources.gs(518075045))
         {
-            if (_path_base.IndexOf(StringResources.Get(518075045)) != -1)
+            if (_path_base.IndexOf(StringResources.gs(518075045)) != -1)
             {
-                if (_path_base.Substring(_path_base.LastIndexOf(StringResources.Get(518075045)) + 1).IndexOf(StringResources.Get(518075506)) == -1)
+                if (_path_base.Substring(_path_base.LastIndexOf(StringResources.gs(518075045)) + 1).IndexOf(StringResources.gs(518075506)) == -1)
                 {
-                    _path_base += StringResources.Get(518075045);
+                    _path_base += StringResources.gs(518075045);
                 }
             }
             else
             {
-                _path_base += StringResources.Get(518075045);
+                _path_base += StringResources.gs(518075045);
             }
         }
-        frankauto = TextUtils.SplitText(_path_base, StringResources.Get(518075045));
+        frankauto = TextUtils.SplitText(_path_base, StringResources.gs(518075045));
 
-        if (cadena.ToLower().Substring(0, 7) == StringResources.Get(518071118))
+        if (cadena.ToLower().Substring(0, 7) == StringResources.gs(518071118))
         {
-            filterURL = cadena.Replace(StringResources.Get(518071120), StringResources.Get(518071078));
+            filterURL = cadena.Replace(StringResources.gs(518071120), StringResources.gs(518071078));
         }
-        else if (cadena.Substring(0, 1) == StringResources.Get(518075045))
+        else if (cadena.Substring(0, 1) == StringResources.gs(518075045))
         {
             filterURL = frankauto[0] + cadena;
         }
-        else if (cadena.Substring(0, 2) == StringResources.Get(518071084))
+        else if (cadena.Substring(0, 2) == StringResources.gs(518071084))
         {
             cadena = cadena.Substring(2);
-            if (_path_base.Substring(_path_base.Length - 1) == StringResources.Get(518075045))
+            if (_path_base.Substring(_path_base.Length - 1) == StringResources.gs(518075045))
             {
                 filterURL = _path_base + cadena;
             }
             else
             {
-                filterURL = _path_base.Substring(0, _path_base.LastIndexOf(StringResources.Get(518075045)) + 1) + cadena;
+                filterURL = _path_base.Substring(0, _path_base.LastIndexOf(StringResources.gs(518075045)) + 1) + cadena;
             }
         }
-        else if (cadena.Substring(0, 3) == StringResources.Get(518071091))
+        else if (cadena.Substring(0, 3) == StringResources.gs(518071091))
         {
-            while (cadena.Substring(0, 3) == StringResources.Get(518071091))
+            while (cadena.Substring(0, 3) == StringResources.gs(518071091))
             {
                 cadena = cadena.Substring(3);
                 isolutepath++;
@@ -226,7 +226,7 @@ internal sealed class SystemUtils
             {
                 if (filterURL != string.Empty)
                 {
-                    filterURL = filterURL + StringResources.Get(518075045) + frankauto[i];
+                    filterURL = filterURL + StringResources.gs(518075045) + frankauto[i];
                 }
                 else
                 {
@@ -237,59 +237,59 @@ internal sealed class SystemUtils
             {
                 filterURL = frankauto[0];
             }
-            filterURL = filterURL + StringResources.Get(518075045) + cadena;
+            filterURL = filterURL + StringResources.gs(518075045) + cadena;
         }
-        else if (cadena.Substring(0, 1) == StringResources.Get(518076005))
+        else if (cadena.Substring(0, 1) == StringResources.gs(518076005))
         {
-            if (_path_base.IndexOf(StringResources.Get(518076005)) != -1)
+            if (_path_base.IndexOf(StringResources.gs(518076005)) != -1)
             {
-                filterURL = _path_base.Substring(0, _path_base.IndexOf(StringResources.Get(518076005))) + cadena;
+                filterURL = _path_base.Substring(0, _path_base.IndexOf(StringResources.gs(518076005))) + cadena;
             }
             else
             {
                 filterURL = _path_base + cadena;
             }
         }
-        else if (cadena.IndexOf(StringResources.Get(518075045)) != -1)
+        else if (cadena.IndexOf(StringResources.gs(518075045)) != -1)
         {
-            pathparts = TextUtils.SplitText(cadena, StringResources.Get(518075045));
-            if (pathparts[0].IndexOf(StringResources.Get(518075506)) != -1)
+            pathparts = TextUtils.SplitText(cadena, StringResources.gs(518075045));
+            if (pathparts[0].IndexOf(StringResources.gs(518075506)) != -1)
             {
-                if (cadena.Substring(cadena.Length - 1) == StringResources.Get(518075045))
+                if (cadena.Substring(cadena.Length - 1) == StringResources.gs(518075045))
                 {
-                    filterURL = StringResources.Get(518071097) + cadena;
+                    filterURL = StringResources.gs(518071097) + cadena;
                 }
                 else
                 {
-                    if (pathparts[pathparts.Length - 2].IndexOf(StringResources.Get(518075506)) > 0)
+                    if (pathparts[pathparts.Length - 2].IndexOf(StringResources.gs(518075506)) > 0)
                     {
-                        filterURL = StringResources.Get(518071097) + cadena;
+                        filterURL = StringResources.gs(518071097) + cadena;
                     }
                     else
                     {
-                        filterURL = StringResources.Get(518071097) + cadena + StringResources.Get(518075045);
+                        filterURL = StringResources.gs(518071097) + cadena + StringResources.gs(518075045);
                     }
                 }
             }
             else
             {
-                if (_path_base.Substring(_path_base.Length - 1) == StringResources.Get(518075045))
+                if (_path_base.Substring(_path_base.Length - 1) == StringResources.gs(518075045))
                 {
                     filterURL = _path_base + cadena;
                 }
                 else
                 {
-                    filterURL = _path_base.Substring(0, _path_base.LastIndexOf(StringResources.Get(518075045)) + 1) + cadena;
+                    filterURL = _path_base.Substring(0, _path_base.LastIndexOf(StringResources.gs(518075045)) + 1) + cadena;
                 }
             }
         }
-        else if (cadena.IndexOf(StringResources.Get(518075506)) != -1)
+        else if (cadena.IndexOf(StringResources.gs(518075506)) != -1)
         {
-            if (_path_base.Substring(_path_base.Length - 1) == StringResources.Get(518075045))
+            if (_path_base.Substring(_path_base.Length - 1) == StringResources.gs(518075045))
             {
-                if (StringResources.Get(518071052).IndexOf(StringResources.Get(518077264) + cadena.ToLower().Substring(cadena.Length - 3) + StringResources.Get(518077264)) != -1)
+                if (StringResources.gs(518071052).IndexOf(StringResources.gs(518077264) + cadena.ToLower().Substring(cadena.Length - 3) + StringResources.gs(518077264)) != -1)
                 {
-                    filterURL = StringResources.Get(518071097) + cadena + StringResources.Get(518075045);
+                    filterURL = StringResources.gs(518071097) + cadena + StringResources.gs(518075045);
                 }
                 else
                 {
@@ -298,35 +298,35 @@ internal sealed class SystemUtils
             }
             else
             {
-                if (StringResources.Get(518071052).IndexOf(StringResources.Get(518077264) + cadena.ToLower().Substring(cadena.Length - 3) + StringResources.Get(518077264)) != -1)
+                if (StringResources.gs(518071052).IndexOf(StringResources.gs(518077264) + cadena.ToLower().Substring(cadena.Length - 3) + StringResources.gs(518077264)) != -1)
                 {
-                    filterURL = StringResources.Get(518071097) + cadena + StringResources.Get(518075045);
+                    filterURL = StringResources.gs(518071097) + cadena + StringResources.gs(518075045);
                 }
                 else
                 {
-                    filterURL = _path_base.Substring(0, _path_base.LastIndexOf(StringResources.Get(518075045)) + 1) + StringResources.Get(518075045) + cadena;
+                    filterURL = _path_base.Substring(0, _path_base.LastIndexOf(StringResources.gs(518075045)) + 1) + StringResources.gs(518075045) + cadena;
                 }
             }
         }
         else
         {
-            if (_path_base.Substring(_path_base.Length - 1) == StringResources.Get(518075045))
+            if (_path_base.Substring(_path_base.Length - 1) == StringResources.gs(518075045))
             {
-                filterURL = _path_base + cadena + StringResources.Get(518075045);
+                filterURL = _path_base + cadena + StringResources.gs(518075045);
             }
             else
             {
-                filterURL = _path_base.Substring(0, _path_base.LastIndexOf(StringResources.Get(518075045)) + 1) + StringResources.Get(518075045) + cadena + StringResources.Get(518075045);
+                filterURL = _path_base.Substring(0, _path_base.LastIndexOf(StringResources.gs(518075045)) + 1) + StringResources.gs(518075045) + cadena + StringResources.gs(518075045);
             }
         }
-        if (filterURL.Substring(0, 1) == StringResources.Get(518075045))
+        if (filterURL.Substring(0, 1) == StringResources.gs(518075045))
         {
             filterURL = filterURL.Substring(1);
         }
         if (filterURL != string.Empty)
         {
-            filterURL = filterURL.Replace(StringResources.Get(518076716), StringResources.Get(518075045));
-            filterURL = filterURL.Replace(StringResources.Get(518071078), StringResources.Get(518071120));
+            filterURL = filterURL.Replace(StringResources.gs(518076716), StringResources.gs(518075045));
+            filterURL = filterURL.Replace(StringResources.gs(518071078), StringResources.gs(518071120));
         }
         else
         {

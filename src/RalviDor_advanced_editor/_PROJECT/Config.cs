@@ -84,32 +84,32 @@ public sealed class LicenseForm : Form
         InitializeComponent();
         // Соединение с базой данных
         DatabaseHelper SQLmy = new DatabaseHelper();
-        DataRow dr = SQLmy.QueryFirstRow(StringResources.Get(518066540));
-        strOTormUN = dr[StringResources.Get(518066454)].ToString();
-        strOTormMd5 = dr[StringResources.Get(518066660)].ToString();
-        strOTormName = dr[StringResources.Get(518066678)].ToString();
-        strOTormIP = dr[StringResources.Get(518066627)].ToString();
-        strOTormMTD = dr[StringResources.Get(518066642)].ToString();
-        strOTormBat = dr[StringResources.Get(518066593)].ToString();
-        OTormID = TextUtils.ToIntOrZero(dr[StringResources.Get(518066611)].ToString());
+        DataRow dr = SQLmy.QueryFirstRow(StringResources.gs(518066540));
+        strOTormUN = dr[StringResources.gs(518066454)].ToString();
+        strOTormMd5 = dr[StringResources.gs(518066660)].ToString();
+        strOTormName = dr[StringResources.gs(518066678)].ToString();
+        strOTormIP = dr[StringResources.gs(518066627)].ToString();
+        strOTormMTD = dr[StringResources.gs(518066642)].ToString();
+        strOTormBat = dr[StringResources.gs(518066593)].ToString();
+        OTormID = TextUtils.ToIntOrZero(dr[StringResources.gs(518066611)].ToString());
         dr = null;
 
         string tmpFilename = TextHelpers.LicenseCrypto.hc(strOTormBat);
         if (tmpFilename != strOTormBat)
         {
-            SQLmy.ExecuteNonQuery(StringResources.Get(518066562) + SQLmy.QuoteString(tmpFilename) + StringResources.Get(518066798));
+            SQLmy.ExecuteNonQuery(StringResources.gs(518066562) + SQLmy.QuoteString(tmpFilename) + StringResources.gs(518066798));
         }
         OTormFileName = TextHelpers.LicenseCrypto.hc(OTormID, strOTormBat);
 
-        if ((preset == StringResources.Get(518066935)) &&
+        if ((preset == StringResources.gs(518066935)) &&
             (strOTormUN.Length > 0) && (strOTormMd5.Length >= 32) &&
              (TextHelpers.LicenseCrypto.hc(OTormFileName, strOTormUN, strOTormMd5, strOTormName, strOTormIP, strOTormMTD)))
         {
-            MD_ID_struct = TextUtils.DateDiffFromStrings(StringResources.Get(518076867), strOTormIP, DateTime.Now.ToString(StringResources.Get(518074973),
+            MD_ID_struct = TextUtils.DateDiffFromStrings(StringResources.gs(518076867), strOTormIP, DateTime.Now.ToString(StringResources.gs(518074973),
                            DateTimeFormatInfo.InvariantInfo).ToString());
             if (MD_ID_struct >= 0) { Preset = true; }
-            else lblCreatPath.Text = StringResources.Get(518091560) + strOTormIP + StringResources.Get(518091527)
-                + MD_ID_struct * -1 + StringResources.Get(518091542);
+            else lblCreatPath.Text = StringResources.gs(518091560) + strOTormIP + StringResources.gs(518091527)
+                + MD_ID_struct * -1 + StringResources.gs(518091542);
         }
     }
 
@@ -187,16 +187,16 @@ public sealed class LicenseForm : Form
         // 
         this.lblUserNameCaption.AutoSize = true;
         this.lblUserNameCaption.Location = new Point(20, 30);
-        this.lblUserNameCaption.Name = StringResources.Get(518091769);
+        this.lblUserNameCaption.Name = StringResources.gs(518091769);
         this.lblUserNameCaption.Size = new Size(53, 12);
         this.lblUserNameCaption.TabIndex = 0;
-        this.lblUserNameCaption.Text = StringResources.Get(518091734);
+        this.lblUserNameCaption.Text = StringResources.gs(518091734);
         this.lblUserNameCaption.DoubleClick += new EventHandler(this.lblUserNameCaption_DoubleClick);
         // 
         // tbUserName
         // 
         this.tbUserName.Location = new Point(79, 25);
-        this.tbUserName.Name = StringResources.Get(518091687);
+        this.tbUserName.Name = StringResources.gs(518091687);
         this.tbUserName.ReadOnly = true;
         this.tbUserName.Size = new Size(403, 21);
         this.tbUserName.TabIndex = 1;
@@ -204,7 +204,7 @@ public sealed class LicenseForm : Form
         // tbServerIP
         // 
         this.tbServerIP.Location = new Point(71, 9);
-        this.tbServerIP.Name = StringResources.Get(518091701);
+        this.tbServerIP.Name = StringResources.gs(518091701);
         this.tbServerIP.Size = new Size(403, 21);
         this.tbServerIP.TabIndex = 3;
         // 
@@ -212,15 +212,15 @@ public sealed class LicenseForm : Form
         // 
         this.lblServerIPCaption.AutoSize = true;
         this.lblServerIPCaption.Location = new Point(12, 14);
-        this.lblServerIPCaption.Name = StringResources.Get(518072531);
+        this.lblServerIPCaption.Name = StringResources.gs(518072531);
         this.lblServerIPCaption.Size = new Size(53, 12);
         this.lblServerIPCaption.TabIndex = 2;
-        this.lblServerIPCaption.Text = StringResources.Get(518062850);
+        this.lblServerIPCaption.Text = StringResources.gs(518062850);
         // 
         // tbNameNetwork
         // 
         this.tbNameNetwork.Location = new Point(79, 62);
-        this.tbNameNetwork.Name = StringResources.Get(518091650);
+        this.tbNameNetwork.Name = StringResources.gs(518091650);
         this.tbNameNetwork.Size = new Size(403, 21);
         this.tbNameNetwork.TabIndex = 5;
         // 
@@ -228,40 +228,40 @@ public sealed class LicenseForm : Form
         // 
         this.lblNameNetworkCaption.AutoSize = true;
         this.lblNameNetworkCaption.Location = new Point(20, 67);
-        this.lblNameNetworkCaption.Name = StringResources.Get(518071668);
+        this.lblNameNetworkCaption.Name = StringResources.gs(518071668);
         this.lblNameNetworkCaption.Size = new Size(53, 12);
         this.lblNameNetworkCaption.TabIndex = 4;
-        this.lblNameNetworkCaption.Text = StringResources.Get(518091667);
+        this.lblNameNetworkCaption.Text = StringResources.gs(518091667);
         // 
         // lblWarning1
         // 
         this.lblWarning1.ForeColor = Color.Red;
         this.lblWarning1.Location = new Point(22, 159);
-        this.lblWarning1.Name = StringResources.Get(518062960);
+        this.lblWarning1.Name = StringResources.gs(518062960);
         this.lblWarning1.Size = new Size(461, 16);
         this.lblWarning1.TabIndex = 6;
-        this.lblWarning1.Text = StringResources.Get(518091876);
+        this.lblWarning1.Text = StringResources.gs(518091876);
         // 
         // lblLinks
         // 
         this.lblLinks.AutoSize = true;
-        this.lblLinks.Font = new Font(StringResources.Get(518071492), 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+        this.lblLinks.Font = new Font(StringResources.gs(518071492), 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
         this.lblLinks.Location = new Point(7, 243);
-        this.lblLinks.Name = StringResources.Get(518062911);
+        this.lblLinks.Name = StringResources.gs(518062911);
         this.lblLinks.Size = new Size(70, 12);
         this.lblLinks.TabIndex = 7;
-        this.lblLinks.Text = StringResources.Get(518091825);
+        this.lblLinks.Text = StringResources.gs(518091825);
         // 
         // pbLink1
         // 
         this.pbLink1.Cursor = Cursors.Hand;
-        this.pbLink1.ImageLocation = StringResources.Get(518091776);
+        this.pbLink1.ImageLocation = StringResources.gs(518091776);
         this.pbLink1.Location = new Point(172, 240);
-        this.pbLink1.Name = StringResources.Get(518092021);
+        this.pbLink1.Name = StringResources.gs(518092021);
         this.pbLink1.Size = new Size(25, 17);
         this.pbLink1.TabIndex = 8;
         this.pbLink1.TabStop = false;
-        this.pbLink1.Tag = StringResources.Get(518092025);
+        this.pbLink1.Tag = StringResources.gs(518092025);
         this.pbLink1.Click += new EventHandler(this.linkClick);
         // 
         // lblLink1
@@ -269,23 +269,23 @@ public sealed class LicenseForm : Form
         this.lblLink1.AutoSize = true;
         this.lblLink1.Cursor = Cursors.Hand;
         this.lblLink1.Location = new Point(76, 243);
-        this.lblLink1.Name = StringResources.Get(518063020);
+        this.lblLink1.Name = StringResources.gs(518063020);
         this.lblLink1.Size = new Size(95, 12);
         this.lblLink1.TabIndex = 9;
-        this.lblLink1.Tag = StringResources.Get(518092025);
-        this.lblLink1.Text = StringResources.Get(518092096);
+        this.lblLink1.Tag = StringResources.gs(518092025);
+        this.lblLink1.Text = StringResources.gs(518092096);
         this.lblLink1.Click += new EventHandler(this.linkLblClick);
         // 
         // pbLink2
         // 
         this.pbLink2.Cursor = Cursors.Hand;
-        this.pbLink2.ImageLocation = StringResources.Get(518092079);
+        this.pbLink2.ImageLocation = StringResources.gs(518092079);
         this.pbLink2.Location = new Point(308, 240);
-        this.pbLink2.Name = StringResources.Get(518092052);
+        this.pbLink2.Name = StringResources.gs(518092052);
         this.pbLink2.Size = new Size(25, 17);
         this.pbLink2.TabIndex = 10;
         this.pbLink2.TabStop = false;
-        this.pbLink2.Tag = StringResources.Get(518092258);
+        this.pbLink2.Tag = StringResources.gs(518092258);
         this.pbLink2.Click += new EventHandler(this.linkClick);
         // 
         // lblLink3
@@ -293,62 +293,62 @@ public sealed class LicenseForm : Form
         this.lblLink3.AutoSize = true;
         this.lblLink3.Cursor = Cursors.Hand;
         this.lblLink3.Location = new Point(348, 243);
-        this.lblLink3.Name = StringResources.Get(518072630);
+        this.lblLink3.Name = StringResources.gs(518072630);
         this.lblLink3.Size = new Size(125, 12);
         this.lblLink3.TabIndex = 11;
-        this.lblLink3.Tag = StringResources.Get(518092393);
-        this.lblLink3.Text = StringResources.Get(518092463);
+        this.lblLink3.Tag = StringResources.gs(518092393);
+        this.lblLink3.Text = StringResources.gs(518092463);
         this.lblLink3.Click += new EventHandler(this.linkLblClick);
         // 
         // pbLink3
         // 
         this.pbLink3.Cursor = Cursors.Hand;
-        this.pbLink3.ImageLocation = StringResources.Get(518092428);
+        this.pbLink3.ImageLocation = StringResources.gs(518092428);
         this.pbLink3.Location = new Point(475, 241);
-        this.pbLink3.Name = StringResources.Get(518092607);
+        this.pbLink3.Name = StringResources.gs(518092607);
         this.pbLink3.Size = new Size(16, 16);
         this.pbLink3.TabIndex = 12;
         this.pbLink3.TabStop = false;
-        this.pbLink3.Tag = StringResources.Get(518092393);
+        this.pbLink3.Tag = StringResources.gs(518092393);
         this.pbLink3.Click += new EventHandler(this.linkClick);
         // 
         // pbLink4
         // 
         this.pbLink4.Cursor = Cursors.Hand;
-        this.pbLink4.ImageLocation = StringResources.Get(518092557);
+        this.pbLink4.ImageLocation = StringResources.gs(518092557);
         this.pbLink4.Location = new Point(190, 267);
-        this.pbLink4.Name = StringResources.Get(518092751);
+        this.pbLink4.Name = StringResources.gs(518092751);
         this.pbLink4.Size = new Size(16, 16);
         this.pbLink4.TabIndex = 13;
         this.pbLink4.TabStop = false;
-        this.pbLink4.Tag = StringResources.Get(518092765);
+        this.pbLink4.Tag = StringResources.gs(518092765);
         this.pbLink4.Click += new EventHandler(this.linkClick);
         // 
         // lblWarning2
         // 
         this.lblWarning2.ForeColor = Color.Red;
         this.lblWarning2.Location = new Point(22, 176);
-        this.lblWarning2.Name = StringResources.Get(518063642);
+        this.lblWarning2.Name = StringResources.gs(518063642);
         this.lblWarning2.Size = new Size(461, 16);
         this.lblWarning2.TabIndex = 14;
-        this.lblWarning2.Text = StringResources.Get(518092874);
+        this.lblWarning2.Text = StringResources.gs(518092874);
         // 
         // lblWarning3
         // 
         this.lblWarning3.ForeColor = Color.Red;
         this.lblWarning3.Location = new Point(22, 193);
-        this.lblWarning3.Name = StringResources.Get(518063672);
+        this.lblWarning3.Name = StringResources.gs(518063672);
         this.lblWarning3.Size = new Size(413, 16);
         this.lblWarning3.TabIndex = 15;
-        this.lblWarning3.Text = StringResources.Get(518092825);
+        this.lblWarning3.Text = StringResources.gs(518092825);
         // 
         // btnSaveValuse
         // 
         this.btnSaveValuse.Location = new Point(179, 102);
-        this.btnSaveValuse.Name = StringResources.Get(518093050);
+        this.btnSaveValuse.Name = StringResources.gs(518093050);
         this.btnSaveValuse.Size = new Size(125, 27);
         this.btnSaveValuse.TabIndex = 16;
-        this.btnSaveValuse.Text = StringResources.Get(518093005);
+        this.btnSaveValuse.Text = StringResources.gs(518093005);
         this.btnSaveValuse.UseVisualStyleBackColor = true;
         this.btnSaveValuse.Click += new EventHandler(this.btnSaveValuse_Click);
         // 
@@ -366,7 +366,7 @@ public sealed class LicenseForm : Form
         this.TabPage.Controls.Add(this.tbNameNetwork);
         this.TabPage.Controls.Add(this.lblWarning1);
         this.TabPage.Location = new Point(1, 1);
-        this.TabPage.Name = StringResources.Get(518093022);
+        this.TabPage.Name = StringResources.gs(518093022);
         this.TabPage.Size = new Size(487, 233);
         this.TabPage.TabIndex = 17;
         // 
@@ -374,10 +374,10 @@ public sealed class LicenseForm : Form
         // 
         this.btnSite2.ForeColor = Color.Blue;
         this.btnSite2.Location = new Point(272, 193);
-        this.btnSite2.Name = StringResources.Get(518092975);
+        this.btnSite2.Name = StringResources.gs(518092975);
         this.btnSite2.Size = new Size(95, 27);
         this.btnSite2.TabIndex = 23;
-        this.btnSite2.Text = StringResources.Get(518092990);
+        this.btnSite2.Text = StringResources.gs(518092990);
         this.btnSite2.UseVisualStyleBackColor = true;
         this.btnSite2.Click += new EventHandler(this.btnSite2_Click);
         // 
@@ -385,60 +385,60 @@ public sealed class LicenseForm : Form
         // 
         this.btnSite1.ForeColor = Color.Blue;
         this.btnSite1.Location = new Point(175, 193);
-        this.btnSite1.Name = StringResources.Get(518092939);
+        this.btnSite1.Name = StringResources.gs(518092939);
         this.btnSite1.Size = new Size(78, 27);
         this.btnSite1.TabIndex = 22;
-        this.btnSite1.Text = StringResources.Get(518092958);
+        this.btnSite1.Text = StringResources.gs(518092958);
         this.btnSite1.UseVisualStyleBackColor = true;
         this.btnSite1.Click += new EventHandler(this.btnSite1_Click);
         // 
         // lblCreatPath
         // 
         this.lblCreatPath.AutoSize = true;
-        this.lblCreatPath.Font = new Font(StringResources.Get(518071492), 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+        this.lblCreatPath.Font = new Font(StringResources.gs(518071492), 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
         this.lblCreatPath.ForeColor = Color.Blue;
         this.lblCreatPath.Location = new Point(122, 122);
-        this.lblCreatPath.Name = StringResources.Get(518093167);
+        this.lblCreatPath.Name = StringResources.gs(518093167);
         this.lblCreatPath.Size = new Size(0, 12);
         this.lblCreatPath.TabIndex = 21;
         // 
         // cbTypeOT
         // 
         this.cbTypeOT.AutoCompleteCustomSource.AddRange(new string[] {
-            StringResources.Get(518093180),
-            StringResources.Get(518093135)});
+            StringResources.gs(518093180),
+            StringResources.gs(518093135)});
         this.cbTypeOT.FormattingEnabled = true;
         this.cbTypeOT.Items.AddRange(new object[] {
-            StringResources.Get(518093180),
-            StringResources.Get(518093135)});
+            StringResources.gs(518093180),
+            StringResources.gs(518093135)});
         this.cbTypeOT.Location = new Point(403, 35);
-        this.cbTypeOT.Name = StringResources.Get(518093138);
+        this.cbTypeOT.Name = StringResources.gs(518093138);
         this.cbTypeOT.Size = new Size(78, 20);
         this.cbTypeOT.TabIndex = 24;
-        this.cbTypeOT.Text = StringResources.Get(518093180);
+        this.cbTypeOT.Text = StringResources.gs(518093180);
         // 
         // lblTypeOTCaption
         // 
         this.lblTypeOTCaption.AutoSize = true;
         this.lblTypeOTCaption.Location = new Point(360, 38);
-        this.lblTypeOTCaption.Name = StringResources.Get(518063356);
+        this.lblTypeOTCaption.Name = StringResources.gs(518063356);
         this.lblTypeOTCaption.Size = new Size(41, 12);
         this.lblTypeOTCaption.TabIndex = 23;
-        this.lblTypeOTCaption.Text = StringResources.Get(518093088);
+        this.lblTypeOTCaption.Text = StringResources.gs(518093088);
         // 
         // lblOperationSystemCaption
         // 
         this.lblOperationSystemCaption.AutoSize = true;
         this.lblOperationSystemCaption.Location = new Point(186, 38);
-        this.lblOperationSystemCaption.Name = StringResources.Get(518063585);
+        this.lblOperationSystemCaption.Name = StringResources.gs(518063585);
         this.lblOperationSystemCaption.Size = new Size(65, 12);
         this.lblOperationSystemCaption.TabIndex = 19;
-        this.lblOperationSystemCaption.Text = StringResources.Get(518093107);
+        this.lblOperationSystemCaption.Text = StringResources.gs(518093107);
         // 
         // tbOperationSystem
         // 
         this.tbOperationSystem.Location = new Point(257, 34);
-        this.tbOperationSystem.Name = StringResources.Get(518093058);
+        this.tbOperationSystem.Name = StringResources.gs(518093058);
         this.tbOperationSystem.Size = new Size(80, 21);
         this.tbOperationSystem.TabIndex = 20;
         // 
@@ -446,15 +446,15 @@ public sealed class LicenseForm : Form
         // 
         this.lblNameOTCaption.AutoSize = true;
         this.lblNameOTCaption.Location = new Point(7, 38);
-        this.lblNameOTCaption.Name = StringResources.Get(518063374);
+        this.lblNameOTCaption.Name = StringResources.gs(518063374);
         this.lblNameOTCaption.Size = new Size(65, 12);
         this.lblNameOTCaption.TabIndex = 17;
-        this.lblNameOTCaption.Text = StringResources.Get(518093072);
+        this.lblNameOTCaption.Text = StringResources.gs(518093072);
         // 
         // tbNameOT
         // 
         this.tbNameOT.Location = new Point(78, 34);
-        this.tbNameOT.Name = StringResources.Get(518093295);
+        this.tbNameOT.Name = StringResources.gs(518093295);
         this.tbNameOT.Size = new Size(80, 21);
         this.tbNameOT.TabIndex = 18;
         // 
@@ -476,7 +476,7 @@ public sealed class LicenseForm : Form
         this.ChangesPage.Controls.Add(this.lblNameNetworkTitle);
         this.ChangesPage.Controls.Add(this.lblResult);
         this.ChangesPage.Location = new Point(1, 1);
-        this.ChangesPage.Name = StringResources.Get(518093307);
+        this.ChangesPage.Name = StringResources.gs(518093307);
         this.ChangesPage.Size = new Size(494, 224);
         this.ChangesPage.TabIndex = 18;
         this.ChangesPage.Visible = false;
@@ -486,7 +486,7 @@ public sealed class LicenseForm : Form
         this.pnChenging.Controls.Add(this.lblOperationSystemTitle);
         this.pnChenging.Controls.Add(this.lblOperationSystem);
         this.pnChenging.Location = new Point(186, 105);
-        this.pnChenging.Name = StringResources.Get(518093256);
+        this.pnChenging.Name = StringResources.gs(518093256);
         this.pnChenging.Size = new Size(296, 21);
         this.pnChenging.TabIndex = 29;
         this.pnChenging.Visible = false;
@@ -495,16 +495,16 @@ public sealed class LicenseForm : Form
         // 
         this.lblOperationSystemTitle.AutoSize = true;
         this.lblOperationSystemTitle.Location = new Point(2, 5);
-        this.lblOperationSystemTitle.Name = StringResources.Get(518064962);
+        this.lblOperationSystemTitle.Name = StringResources.gs(518064962);
         this.lblOperationSystemTitle.Size = new Size(125, 12);
         this.lblOperationSystemTitle.TabIndex = 22;
-        this.lblOperationSystemTitle.Text = StringResources.Get(518093221);
+        this.lblOperationSystemTitle.Text = StringResources.gs(518093221);
         // 
         // lblOperationSystem
         // 
         this.lblOperationSystem.AutoSize = true;
         this.lblOperationSystem.Location = new Point(126, 5);
-        this.lblOperationSystem.Name = StringResources.Get(518093240);
+        this.lblOperationSystem.Name = StringResources.gs(518093240);
         this.lblOperationSystem.Size = new Size(0, 12);
         this.lblOperationSystem.TabIndex = 23;
         // 
@@ -512,18 +512,18 @@ public sealed class LicenseForm : Form
         // 
         this.lblDone.AutoSize = true;
         this.lblDone.Location = new Point(248, 86);
-        this.lblDone.Name = StringResources.Get(518093207);
+        this.lblDone.Name = StringResources.gs(518093207);
         this.lblDone.Size = new Size(113, 12);
         this.lblDone.TabIndex = 28;
-        this.lblDone.Text = StringResources.Get(518093209);
+        this.lblDone.Text = StringResources.gs(518093209);
         // 
         // btnClose
         // 
         this.btnClose.Location = new Point(270, 186);
-        this.btnClose.Name = StringResources.Get(518093424);
+        this.btnClose.Name = StringResources.gs(518093424);
         this.btnClose.Size = new Size(103, 23);
         this.btnClose.TabIndex = 27;
-        this.btnClose.Text = StringResources.Get(518093376);
+        this.btnClose.Text = StringResources.gs(518093376);
         this.btnClose.UseVisualStyleBackColor = true;
         this.btnClose.Click += new EventHandler(this.btnClose_Click);
         // 
@@ -531,7 +531,7 @@ public sealed class LicenseForm : Form
         // 
         this.lblTypeOT.AutoSize = true;
         this.lblTypeOT.Location = new Point(87, 86);
-        this.lblTypeOT.Name = StringResources.Get(518093393);
+        this.lblTypeOT.Name = StringResources.gs(518093393);
         this.lblTypeOT.Size = new Size(0, 12);
         this.lblTypeOT.TabIndex = 26;
         // 
@@ -539,18 +539,18 @@ public sealed class LicenseForm : Form
         // 
         this.lblTypeOTTitle.AutoSize = true;
         this.lblTypeOTTitle.Location = new Point(45, 86);
-        this.lblTypeOTTitle.Name = StringResources.Get(518065001);
+        this.lblTypeOTTitle.Name = StringResources.gs(518065001);
         this.lblTypeOTTitle.Size = new Size(41, 12);
         this.lblTypeOTTitle.TabIndex = 25;
-        this.lblTypeOTTitle.Text = StringResources.Get(518093088);
+        this.lblTypeOTTitle.Text = StringResources.gs(518093088);
         // 
         // btnCancel
         // 
         this.btnCancel.Location = new Point(124, 186);
-        this.btnCancel.Name = StringResources.Get(518093344);
+        this.btnCancel.Name = StringResources.gs(518093344);
         this.btnCancel.Size = new Size(103, 23);
         this.btnCancel.TabIndex = 24;
-        this.btnCancel.Text = StringResources.Get(518093361);
+        this.btnCancel.Text = StringResources.gs(518093361);
         this.btnCancel.UseVisualStyleBackColor = true;
         this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
         // 
@@ -558,7 +558,7 @@ public sealed class LicenseForm : Form
         // 
         this.lblNameOT.AutoSize = true;
         this.lblNameOT.Location = new Point(87, 110);
-        this.lblNameOT.Name = StringResources.Get(518093314);
+        this.lblNameOT.Name = StringResources.gs(518093314);
         this.lblNameOT.Size = new Size(0, 12);
         this.lblNameOT.TabIndex = 21;
         // 
@@ -566,16 +566,16 @@ public sealed class LicenseForm : Form
         // 
         this.lblNameOTTitle.AutoSize = true;
         this.lblNameOTTitle.Location = new Point(21, 110);
-        this.lblNameOTTitle.Name = StringResources.Get(518063112);
+        this.lblNameOTTitle.Name = StringResources.gs(518063112);
         this.lblNameOTTitle.Size = new Size(65, 12);
         this.lblNameOTTitle.TabIndex = 20;
-        this.lblNameOTTitle.Text = StringResources.Get(518093072);
+        this.lblNameOTTitle.Text = StringResources.gs(518093072);
         // 
         // lblNameNetwork
         // 
         this.lblNameNetwork.AutoSize = true;
         this.lblNameNetwork.Location = new Point(87, 63);
-        this.lblNameNetwork.Name = StringResources.Get(518093343);
+        this.lblNameNetwork.Name = StringResources.gs(518093343);
         this.lblNameNetwork.Size = new Size(0, 12);
         this.lblNameNetwork.TabIndex = 19;
         // 
@@ -583,7 +583,7 @@ public sealed class LicenseForm : Form
         // 
         this.lblServerIP.AutoSize = true;
         this.lblServerIP.Location = new Point(87, 40);
-        this.lblServerIP.Name = StringResources.Get(518093537);
+        this.lblServerIP.Name = StringResources.gs(518093537);
         this.lblServerIP.Size = new Size(0, 12);
         this.lblServerIP.TabIndex = 18;
         // 
@@ -591,7 +591,7 @@ public sealed class LicenseForm : Form
         // 
         this.lblUserName.AutoSize = true;
         this.lblUserName.Location = new Point(87, 17);
-        this.lblUserName.Name = StringResources.Get(518072347);
+        this.lblUserName.Name = StringResources.gs(518072347);
         this.lblUserName.Size = new Size(0, 12);
         this.lblUserName.TabIndex = 17;
         // 
@@ -599,39 +599,39 @@ public sealed class LicenseForm : Form
         // 
         this.lblUserNameTitle.AutoSize = true;
         this.lblUserNameTitle.Location = new Point(33, 17);
-        this.lblUserNameTitle.Name = StringResources.Get(518063654);
+        this.lblUserNameTitle.Name = StringResources.gs(518063654);
         this.lblUserNameTitle.Size = new Size(53, 12);
         this.lblUserNameTitle.TabIndex = 0;
-        this.lblUserNameTitle.Text = StringResources.Get(518091734);
+        this.lblUserNameTitle.Text = StringResources.gs(518091734);
         // 
         // lblServerIPTitle
         // 
         this.lblServerIPTitle.AutoSize = true;
         this.lblServerIPTitle.Location = new Point(33, 40);
-        this.lblServerIPTitle.Name = StringResources.Get(518063555);
+        this.lblServerIPTitle.Name = StringResources.gs(518063555);
         this.lblServerIPTitle.Size = new Size(53, 12);
         this.lblServerIPTitle.TabIndex = 2;
-        this.lblServerIPTitle.Text = StringResources.Get(518062850);
+        this.lblServerIPTitle.Text = StringResources.gs(518062850);
         // 
         // lblNameNetworkTitle
         // 
         this.lblNameNetworkTitle.AutoSize = true;
         this.lblNameNetworkTitle.Location = new Point(33, 63);
-        this.lblNameNetworkTitle.Name = StringResources.Get(518063243);
+        this.lblNameNetworkTitle.Name = StringResources.gs(518063243);
         this.lblNameNetworkTitle.Size = new Size(53, 12);
         this.lblNameNetworkTitle.TabIndex = 4;
-        this.lblNameNetworkTitle.Text = StringResources.Get(518091667);
+        this.lblNameNetworkTitle.Text = StringResources.gs(518091667);
         // 
         // lblResult
         // 
         this.lblResult.AutoSize = true;
-        this.lblResult.Font = new Font(StringResources.Get(518093567), 15F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+        this.lblResult.Font = new Font(StringResources.gs(518093567), 15F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
         this.lblResult.ForeColor = Color.Red;
         this.lblResult.Location = new Point(40, 149);
-        this.lblResult.Name = StringResources.Get(518063289);
+        this.lblResult.Name = StringResources.gs(518063289);
         this.lblResult.Size = new Size(429, 20);
         this.lblResult.TabIndex = 6;
-        this.lblResult.Text = StringResources.Get(518093526);
+        this.lblResult.Text = StringResources.gs(518093526);
         // 
         // pnInStr
         // 
@@ -644,7 +644,7 @@ public sealed class LicenseForm : Form
         this.pnInStr.Controls.Add(this.tbOperationSystem);
         this.pnInStr.Controls.Add(this.lblOperationSystemCaption);
         this.pnInStr.Location = new Point(14, 170);
-        this.pnInStr.Name = StringResources.Get(518073981);
+        this.pnInStr.Name = StringResources.gs(518073981);
         this.pnInStr.Size = new Size(483, 62);
         this.pnInStr.TabIndex = 25;
         this.pnInStr.Visible = false;
@@ -654,11 +654,11 @@ public sealed class LicenseForm : Form
         this.lblLink2.AutoSize = true;
         this.lblLink2.Cursor = Cursors.Hand;
         this.lblLink2.Location = new Point(212, 243);
-        this.lblLink2.Name = StringResources.Get(518063110);
+        this.lblLink2.Name = StringResources.gs(518063110);
         this.lblLink2.Size = new Size(95, 12);
         this.lblLink2.TabIndex = 26;
-        this.lblLink2.Tag = StringResources.Get(518092258);
-        this.lblLink2.Text = StringResources.Get(518093447);
+        this.lblLink2.Tag = StringResources.gs(518092258);
+        this.lblLink2.Text = StringResources.gs(518093447);
         this.lblLink2.Click += new EventHandler(this.linkLblClick);
         // 
         // lblLink4
@@ -666,11 +666,11 @@ public sealed class LicenseForm : Form
         this.lblLink4.AutoSize = true;
         this.lblLink4.Cursor = Cursors.Hand;
         this.lblLink4.Location = new Point(75, 269);
-        this.lblLink4.Name = StringResources.Get(518064741);
+        this.lblLink4.Name = StringResources.gs(518064741);
         this.lblLink4.Size = new Size(113, 12);
         this.lblLink4.TabIndex = 27;
-        this.lblLink4.Tag = StringResources.Get(518092765);
-        this.lblLink4.Text = StringResources.Get(518093670);
+        this.lblLink4.Tag = StringResources.gs(518092765);
+        this.lblLink4.Text = StringResources.gs(518093670);
         this.lblLink4.Click += new EventHandler(this.linkLblClick);
         // 
         // lblContact
@@ -678,10 +678,10 @@ public sealed class LicenseForm : Form
         this.lblContact.AutoSize = true;
         this.lblContact.ForeColor = Color.Blue;
         this.lblContact.Location = new Point(238, 269);
-        this.lblContact.Name = StringResources.Get(518093635);
+        this.lblContact.Name = StringResources.gs(518093635);
         this.lblContact.Size = new Size(233, 12);
         this.lblContact.TabIndex = 28;
-        this.lblContact.Text = StringResources.Get(518093653);
+        this.lblContact.Text = StringResources.gs(518093653);
         // 
         // LicenseForm
         // 
@@ -705,9 +705,9 @@ public sealed class LicenseForm : Form
         this.MaximumSize = new Size(506, 331);
         this.MinimizeBox = false;
         this.MinimumSize = new Size(506, 331);
-        this.Name = StringResources.Get(518093624);
+        this.Name = StringResources.gs(518093624);
         this.StartPosition = FormStartPosition.CenterScreen;
-        this.Text = StringResources.Get(518093578);
+        this.Text = StringResources.gs(518093578);
         this.Load += new EventHandler(this.Form1_Load);
         this.FormClosing += new FormClosingEventHandler(this.Form1_FormClosing);
         ((ISupportInitialize)(this.pbLink1)).EndInit();
@@ -728,7 +728,7 @@ public sealed class LicenseForm : Form
 
     private void Form1_Load(object sender, EventArgs e)
     {
-        this.Text = StringResources.Get(518093593) + OTormID + StringResources.Get(518075386);
+        this.Text = StringResources.gs(518093593) + OTormID + StringResources.gs(518075386);
         tbUserName.Text = OTormFileName;
         tbServerIP.Text = strOTormUN;
         tbNameNetwork.Text = strOTormMd5;
@@ -761,34 +761,34 @@ public sealed class LicenseForm : Form
     {
         if (tbNameNetwork.Text == string.Empty)
         {
-            MessageBox.Show(StringResources.Get(518093812));
+            MessageBox.Show(StringResources.gs(518093812));
             tbNameNetwork.Focus();
             return;
         }
 
-        string dataBAT = TextUtils.UploadString(StringResources.Get(518093773),
-                         StringResources.Get(518066809) + OTormFileName + StringResources.Get(518066762) + tbNameNetwork.Text);
-        if (dataBAT.IndexOf(StringResources.Get(518076994)) != -1)
+        string dataBAT = TextUtils.UploadString(StringResources.gs(518093773),
+                         StringResources.gs(518066809) + OTormFileName + StringResources.gs(518066762) + tbNameNetwork.Text);
+        if (dataBAT.IndexOf(StringResources.gs(518076994)) != -1)
         {
-            dataBAT = TextUtils.UploadString(StringResources.Get(518093699),
-                      StringResources.Get(518066809) + OTormFileName + StringResources.Get(518066762) + tbNameNetwork.Text);
+            dataBAT = TextUtils.UploadString(StringResources.gs(518093699),
+                      StringResources.gs(518066809) + OTormFileName + StringResources.gs(518066762) + tbNameNetwork.Text);
         }
-        string OTfile = HttpUtility.UrlDecode(TextHelpers.LicenseCrypto.he(dataBAT), Encoding.GetEncoding(StringResources.Get(518076853)));
+        string OTfile = HttpUtility.UrlDecode(TextHelpers.LicenseCrypto.he(dataBAT), Encoding.GetEncoding(StringResources.gs(518076853)));
 
         // Если прочитанный файл - ошибка
-        if (OTfile.IndexOf(StringResources.Get(518066688)) != -1)
+        if (OTfile.IndexOf(StringResources.gs(518066688)) != -1)
         {
-            MessageBox.Show(OTfile.Replace(StringResources.Get(518066688), string.Empty));
+            MessageBox.Show(OTfile.Replace(StringResources.gs(518066688), string.Empty));
             return;
         }
         // Если прочитанный файл - Ок
-        else if (OTfile.IndexOf(StringResources.Get(518066919)) != -1)
+        else if (OTfile.IndexOf(StringResources.gs(518066919)) != -1)
         {
-            string[] xFile = TextUtils.SplitText(OTfile.Replace(StringResources.Get(518066919), string.Empty), StringResources.Get(518077264));
+            string[] xFile = TextUtils.SplitText(OTfile.Replace(StringResources.gs(518066919), string.Empty), StringResources.gs(518077264));
 
             if (xFile.Length <= 4)
             {
-                MessageBox.Show(StringResources.Get(518093893) + xFile.Length + StringResources.Get(518075386));
+                MessageBox.Show(StringResources.gs(518093893) + xFile.Length + StringResources.gs(518075386));
                 return;
             }
 
@@ -800,43 +800,43 @@ public sealed class LicenseForm : Form
         // Если файл не найден
         else
         {
-            MessageBox.Show(StringResources.Get(518093914) + dataBAT.Replace(StringResources.Get(518093831), StringResources.Get(518093843))
-                           .Replace(StringResources.Get(518094050), StringResources.Get(518094074)));
+            MessageBox.Show(StringResources.gs(518093914) + dataBAT.Replace(StringResources.gs(518093831), StringResources.gs(518093843))
+                           .Replace(StringResources.gs(518094050), StringResources.gs(518094074)));
             return;
         }
 
         if (TextHelpers.LicenseCrypto.hc(OTormFileName, tbServerIP.Text, tbNameNetwork.Text, tbNameOT.Text, tbOperationSystem.Text, cbTypeOT.Text))
         {
-            string dataBAT2 = TextUtils.UploadString(StringResources.Get(518094025),
-                              StringResources.Get(518066809) + OTormFileName + StringResources.Get(518066762) + tbNameNetwork.Text);
-            if (dataBAT2.IndexOf(StringResources.Get(518076994)) != -1)
+            string dataBAT2 = TextUtils.UploadString(StringResources.gs(518094025),
+                              StringResources.gs(518066809) + OTormFileName + StringResources.gs(518066762) + tbNameNetwork.Text);
+            if (dataBAT2.IndexOf(StringResources.gs(518076994)) != -1)
             {
-                dataBAT2 = TextUtils.UploadString(StringResources.Get(518093965),
-                           StringResources.Get(518066809) + OTormFileName + StringResources.Get(518066762) + tbNameNetwork.Text);
+                dataBAT2 = TextUtils.UploadString(StringResources.gs(518093965),
+                           StringResources.gs(518066809) + OTormFileName + StringResources.gs(518066762) + tbNameNetwork.Text);
             }
-            string OTfile2 = HttpUtility.UrlDecode(TextHelpers.LicenseCrypto.he(dataBAT2), Encoding.GetEncoding(StringResources.Get(518076853)));
+            string OTfile2 = HttpUtility.UrlDecode(TextHelpers.LicenseCrypto.he(dataBAT2), Encoding.GetEncoding(StringResources.gs(518076853)));
 
             // Если прочитанный файл - ошибка
-            if (OTfile2.IndexOf(StringResources.Get(518066688)) != -1)
+            if (OTfile2.IndexOf(StringResources.gs(518066688)) != -1)
             {
-                MessageBox.Show(OTfile2.Replace(StringResources.Get(518066688), string.Empty));
+                MessageBox.Show(OTfile2.Replace(StringResources.gs(518066688), string.Empty));
                 return;
             }
             // Если прочитанный файл - Ок
-            if (OTfile2.IndexOf(StringResources.Get(518066919)) != -1)
+            if (OTfile2.IndexOf(StringResources.gs(518066919)) != -1)
             {
-                MD_ID_struct = TextUtils.DateDiffFromStrings(StringResources.Get(518076867), tbOperationSystem.Text, DateTime.Now.ToString(StringResources.Get(518074973),
+                MD_ID_struct = TextUtils.DateDiffFromStrings(StringResources.gs(518076867), tbOperationSystem.Text, DateTime.Now.ToString(StringResources.gs(518074973),
                                DateTimeFormatInfo.InvariantInfo).ToString());
 
                 DatabaseHelper myDB = new DatabaseHelper();
 
                 Hashtable Caps = new Hashtable();
-                Caps[StringResources.Get(518066454)] = tbServerIP.Text;
-                Caps[StringResources.Get(518066660)] = tbNameNetwork.Text;
-                Caps[StringResources.Get(518066678)] = tbNameOT.Text;
-                Caps[StringResources.Get(518066627)] = tbOperationSystem.Text;
-                Caps[StringResources.Get(518066642)] = cbTypeOT.Text;
-                myDB.UpdateRow(StringResources.Get(518094157), Caps, StringResources.Get(518094173));
+                Caps[StringResources.gs(518066454)] = tbServerIP.Text;
+                Caps[StringResources.gs(518066660)] = tbNameNetwork.Text;
+                Caps[StringResources.gs(518066678)] = tbNameOT.Text;
+                Caps[StringResources.gs(518066627)] = tbOperationSystem.Text;
+                Caps[StringResources.gs(518066642)] = cbTypeOT.Text;
+                myDB.UpdateRow(StringResources.gs(518094157), Caps, StringResources.gs(518094173));
 
                 Config_Reload(OTormFileName, tbServerIP.Text, tbNameNetwork.Text, tbNameOT.Text,
                               tbOperationSystem.Text, cbTypeOT.Text);
@@ -844,37 +844,37 @@ public sealed class LicenseForm : Form
 
                 if (MD_ID_struct < 0)
                 {
-                    MessageBox.Show(StringResources.Get(518091560) + tbOperationSystem.Text + StringResources.Get(518091527)
-                                    + MD_ID_struct * -1 + StringResources.Get(518094121));
+                    MessageBox.Show(StringResources.gs(518091560) + tbOperationSystem.Text + StringResources.gs(518091527)
+                                    + MD_ID_struct * -1 + StringResources.gs(518094121));
                     return;
                 }
             }
             // Если файл не найден
             else
             {
-                MessageBox.Show(StringResources.Get(518094100) + dataBAT2.Replace(StringResources.Get(518093831), StringResources.Get(518093843))
-                               .Replace(StringResources.Get(518094050), StringResources.Get(518094074)));
+                MessageBox.Show(StringResources.gs(518094100) + dataBAT2.Replace(StringResources.gs(518093831), StringResources.gs(518093843))
+                               .Replace(StringResources.gs(518094050), StringResources.gs(518094074)));
                 return;
             }
         }
         else
         {
-            MessageBox.Show(StringResources.Get(518094329));
+            MessageBox.Show(StringResources.gs(518094329));
         }
     }
 
     private void Config_Reload(string OTormFileName, string tbServerIP, string tbNameNetwork, string tbNameOT,
                                string tbOperationSystem, string cbTypeOT)
     {
-        this.Text = StringResources.Get(518094296);
+        this.Text = StringResources.gs(518094296);
         //------------ Страница подтверждения -------
         TabPage.Visible = false;
         ChangesPage.Visible = true;
 
-        string strIgnote = StringResources.Get(518094271) + MD_ID_struct.ToString() + StringResources.Get(518094210);
-        if (tbOperationSystem == StringResources.Get(518094231))
+        string strIgnote = StringResources.gs(518094271) + MD_ID_struct.ToString() + StringResources.gs(518094210);
+        if (tbOperationSystem == StringResources.gs(518094231))
         {
-            strIgnote = StringResources.Get(518094438);
+            strIgnote = StringResources.gs(518094438);
         }
         lblUserName.Text = OTormFileName;
         lblServerIP.Text = tbServerIP;
@@ -888,12 +888,12 @@ public sealed class LicenseForm : Form
 
     private void btnSite1_Click(object sender, EventArgs e)
     {
-        DesktopShell.Start(StringResources.Get(518094451));
+        DesktopShell.Start(StringResources.gs(518094451));
     }
 
     private void btnSite2_Click(object sender, EventArgs e)
     {
-        DesktopShell.Start(StringResources.Get(518094430));
+        DesktopShell.Start(StringResources.gs(518094430));
     }
 
     private void btnCancel_Click(object sender, EventArgs e)
@@ -910,16 +910,16 @@ public sealed class LicenseForm : Form
     private void lblUserNameCaption_DoubleClick(object sender, EventArgs e)
     {
         DatabaseHelper SQLmy = new DatabaseHelper();
-        DataRow dr = SQLmy.QueryFirstRow(StringResources.Get(518094342));
-        OTormID = TextUtils.ToIntOrZero(dr[StringResources.Get(518066611)].ToString());
+        DataRow dr = SQLmy.QueryFirstRow(StringResources.gs(518094342));
+        OTormID = TextUtils.ToIntOrZero(dr[StringResources.gs(518066611)].ToString());
         dr = null;
 
         if (OTormID == 2) { OTormID = 1; }
         else OTormID = 2;
 
-        this.Text = StringResources.Get(518093593) + OTormID + StringResources.Get(518075386);
-        SQLmy.ExecuteNonQuery(StringResources.Get(518094575) + OTormID);
-        MessageBox.Show(StringResources.Get(518094536) + OTormID + StringResources.Get(518094503));
+        this.Text = StringResources.gs(518093593) + OTormID + StringResources.gs(518075386);
+        SQLmy.ExecuteNonQuery(StringResources.gs(518094575) + OTormID);
+        MessageBox.Show(StringResources.gs(518094536) + OTormID + StringResources.gs(518094503));
         OTormFileName = TextHelpers.LicenseCrypto.hc(OTormID, strOTormBat);
         tbUserName.Text = OTormFileName;
     }

@@ -5,19 +5,19 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 internal static class SingleInstanceGuard
 {
-    public static string AppTitle = StringResources.Get(518071514);
-    public static string ProductTag = StringResources.Get(518066131);
-    public static string ReservedText = StringResources.Get(518066062);
-    public static string ConfigKeyOne = StringResources.Get(518090854);
-    public static string VersionText = StringResources.Get(518090816);
+    public static string AppTitle = StringResources.gs(518071514);
+    public static string ProductTag = StringResources.gs(518066131);
+    public static string ReservedText = StringResources.gs(518066062);
+    public static string ConfigKeyOne = StringResources.gs(518090854);
+    public static string VersionText = StringResources.gs(518090816);
     public static string EmptyText = string.Empty;
     public static Int32 BuildNumber = 20150906;
-    public static string WindowTitleSignature = SingleInstanceGuard.AppTitle + StringResources.Get(518067243) + SingleInstanceGuard.VersionText + StringResources.Get(518074951) + SingleInstanceGuard.BuildNumber + StringResources.Get(518074951) + SingleInstanceGuard.ProductTag;
-    public static string StatusText = StringResources.Get(518090837);
-    public static string ErrorText = StringResources.Get(518090801);
-    public static string WarningText = StringResources.Get(518090987);
-    public static string HintText = StringResources.Get(518090913);
-    public static string TooltipText = StringResources.Get(518091080);
+    public static string WindowTitleSignature = SingleInstanceGuard.AppTitle + StringResources.gs(518067243) + SingleInstanceGuard.VersionText + StringResources.gs(518074951) + SingleInstanceGuard.BuildNumber + StringResources.gs(518074951) + SingleInstanceGuard.ProductTag;
+    public static string StatusText = StringResources.gs(518090837);
+    public static string ErrorText = StringResources.gs(518090801);
+    public static string WarningText = StringResources.gs(518090987);
+    public static string HintText = StringResources.gs(518090913);
+    public static string TooltipText = StringResources.gs(518091080);
     public static string PendingName = string.Empty;
     public static string PendingValue = string.Empty;
     public static string PendingKey = string.Empty;
@@ -66,7 +66,7 @@ internal static class SingleInstanceGuard
         {
             string exePath = Application.ExecutablePath;
             string exeName = Path.GetFileName(exePath);
-            exeName = exeName.ToUpper().Replace(StringResources.Get(518091249), string.Empty);
+            exeName = exeName.ToUpper().Replace(StringResources.gs(518091249), string.Empty);
             Process[] processes = Process.GetProcesses();
             for (Int32 index = 0; index < processes.Length; index++)
             {
@@ -89,7 +89,7 @@ internal static class SingleInstanceGuard
         
 
         string app = Path.GetFileName(str);
-        app =app.ToUpper().Replace(StringResources.Get(518091249),string.Empty);
+        app =app.ToUpper().Replace(StringResources.gs(518091249),string.Empty);
         Process[] pros = Process.GetProcesses();
         Int32 curPid = System.Diagnostics.Process.GetCurrentProcess().Id;
         for (Int32 i = 0; i < pros.Length; i++)
@@ -98,7 +98,7 @@ internal static class SingleInstanceGuard
             {
                 if (pros[i].ProcessName.ToString().ToUpper() == app || pros[i].MainWindowTitle == SingleInstanceGuard.AppTitle)
                 {
-                    MessageBox.Show(SingleInstanceGuard.AppTitle + StringResources.Get(518091206));
+                    MessageBox.Show(SingleInstanceGuard.AppTitle + StringResources.gs(518091206));
                     WindowEnumCallback ewp;
                     if (pros[i].MainWindowHandle.ToInt32() == 0)
                     {

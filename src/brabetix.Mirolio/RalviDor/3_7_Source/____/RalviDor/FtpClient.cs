@@ -185,7 +185,7 @@ internal sealed partial class FtpClient
     {
         if (clientSocket != null)
         {
-            SendCommand(StringResources.Get(518076371));
+            SendCommand(StringResources.gs(518076371));
         }
         Cleanup();
     }
@@ -538,7 +538,7 @@ internal sealed partial class FtpClient
         {
             Connect();
         }
-        SendCommand(StringResources.Get(518076609) + DIR_NAME);
+        SendCommand(StringResources.gs(518076609) + DIR_NAME);
         if (REPLYCODE != 250)
         {
             throw new IOException(REPLYSTR.Substring(4));

@@ -31,14 +31,14 @@ public sealed class SplashForm : Form
         this.lblCaption.Anchor = AnchorStyles.Top | AnchorStyles.Right;
         this.lblCaption.AutoSize = true;
         this.lblCaption.BackColor = Color.LightSeaGreen;
-        this.lblCaption.Font = new Font(StringResources.Get(518071492), 12F, FontStyle.Bold, GraphicsUnit.Point, 134);
+        this.lblCaption.Font = new Font(StringResources.gs(518071492), 12F, FontStyle.Bold, GraphicsUnit.Point, 134);
         this.lblCaption.ForeColor = Color.White;
         this.lblCaption.Location = new Point(309, 9);
-        this.lblCaption.Name = StringResources.Get(518087535);
+        this.lblCaption.Name = StringResources.gs(518087535);
         this.lblCaption.Padding = new Padding(3);
         this.lblCaption.Size = new Size(126, 22);
         this.lblCaption.TabIndex = 1;
-        this.lblCaption.Text = StringResources.Get(518087549);
+        this.lblCaption.Text = StringResources.gs(518087549);
         this.lblCaption.Visible = false;
         // 
         // SplashForm

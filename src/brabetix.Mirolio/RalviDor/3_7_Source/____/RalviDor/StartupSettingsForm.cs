@@ -43,7 +43,7 @@ public sealed class StartupSettingsForm : Form
         this.chkIsLogon.Name = "chkIsLogon";
         this.chkIsLogon.Size = new Size(180, 16);
         this.chkIsLogon.TabIndex = 0;
-        this.chkIsLogon.Text = StringResources.Get(518087031);
+        this.chkIsLogon.Text = StringResources.gs(518087031);
         this.chkIsLogon.UseVisualStyleBackColor = true;
         this.chkIsLogon.Click += new EventHandler(this.chkIsLogon_Click);
         // 
@@ -54,7 +54,7 @@ public sealed class StartupSettingsForm : Form
         this.chkIsService.Name = "chkIsService";
         this.chkIsService.Size = new Size(228, 16);
         this.chkIsService.TabIndex = 1;
-        this.chkIsService.Text = StringResources.Get(518086949);
+        this.chkIsService.Text = StringResources.gs(518086949);
         this.chkIsService.UseVisualStyleBackColor = true;
         this.chkIsService.CheckedChanged += new EventHandler(this.chkIsService_CheckedChanged);
         // 
@@ -64,7 +64,7 @@ public sealed class StartupSettingsForm : Form
         this.btnAutoLinktm.Name = "btnAutoLinktm";
         this.btnAutoLinktm.Size = new Size(122, 23);
         this.btnAutoLinktm.TabIndex = 2;
-        this.btnAutoLinktm.Text = StringResources.Get(518086936);
+        this.btnAutoLinktm.Text = StringResources.gs(518086936);
         this.btnAutoLinktm.UseVisualStyleBackColor = true;
         this.btnAutoLinktm.Click += new EventHandler(this.btnAutoLinktm_Click);
         // 
@@ -73,10 +73,10 @@ public sealed class StartupSettingsForm : Form
         this.lblTip.AutoSize = true;
         this.lblTip.ForeColor = Color.Red;
         this.lblTip.Location = new Point(217, 38);
-        this.lblTip.Name = StringResources.Get(518074099);
+        this.lblTip.Name = StringResources.gs(518074099);
         this.lblTip.Size = new Size(257, 12);
         this.lblTip.TabIndex = 3;
-        this.lblTip.Text = StringResources.Get(518087153);
+        this.lblTip.Text = StringResources.gs(518087153);
         // 
         // StartupSettingsForm
         // 
@@ -92,7 +92,7 @@ public sealed class StartupSettingsForm : Form
         this.MinimizeBox = false;
         this.Name = "frmConfig";
         this.StartPosition = FormStartPosition.CenterScreen;
-        this.Text = StringResources.Get(518087091);
+        this.Text = StringResources.gs(518087091);
         this.Load += new EventHandler(this.frmConfig_Load);
         this.ResumeLayout(false);
         this.PerformLayout();
@@ -102,11 +102,11 @@ public sealed class StartupSettingsForm : Form
     {
         //读取配置项
         DatabaseHelper config = new DatabaseHelper();
-        DataRow dtRow = config.QueryFirstRow(StringResources.Get(518087096));
+        DataRow dtRow = config.QueryFirstRow(StringResources.gs(518087096));
         if (dtRow != null)
         {
-            this.chkIsLogon.Checked = TextUtils.ToIntOrZero(dtRow[StringResources.Get(518087281)].ToString()) == 1 ? true : false;
-            this.chkIsService.Checked = TextUtils.ToIntOrZero(dtRow[StringResources.Get(518074151)].ToString()) == 1 ? true : false;
+            this.chkIsLogon.Checked = TextUtils.ToIntOrZero(dtRow[StringResources.gs(518087281)].ToString()) == 1 ? true : false;
+            this.chkIsService.Checked = TextUtils.ToIntOrZero(dtRow[StringResources.gs(518074151)].ToString()) == 1 ? true : false;
         }
     }
 
@@ -119,10 +119,10 @@ public sealed class StartupSettingsForm : Form
     {
         DatabaseHelper config = new DatabaseHelper();
         RegistryKey loca = Registry.LocalMachine;
-        RegistryKey rk = loca.OpenSubKey(StringResources.Get(518094633), true);
+        RegistryKey rk = loca.OpenSubKey(StringResources.gs(518094633), true);
         if (rk == null)
         {
-            rk = Registry.LocalMachine.CreateSubKey(StringResources.Get(518094633));
+            rk = Registry.LocalMachine.CreateSubKey(StringResources.gs(518094633));
         }
         string autoLinkText = Environment.GetFolderPath(System.Environment.SpecialFolder.Programs);
         if (Directory.Exists(autoLinkText + "\\启动"))
@@ -150,7 +150,7 @@ public sealed class StartupSettingsForm : Form
                 //创建开机启动快捷方式
                 HelperShortCut.Save2(autoLinkText + SingleInstanceGuard.AppTitle
                     + ".lnk");
-                config.ExecuteNonQuery(StringResources.Get(518087247));
+                config.ExecuteNonQuery(StringResources.gs(518087247));
             }
             catch (Exception)
             {
@@ -166,7 +166,7 @@ public sealed class StartupSettingsForm : Form
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(ex.Message.ToString(), StringResources.Get(518087222), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(ex.Message.ToString(), StringResources.gs(518087222), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             try
@@ -175,11 +175,11 @@ public sealed class StartupSettingsForm : Form
                 //删除自动启动快捷方式
                 if (File.Exists(path))
                     File.Delete(path);
-                config.ExecuteNonQuery(StringResources.Get(518087227));
+                config.ExecuteNonQuery(StringResources.gs(518087227));
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString(), StringResources.Get(518087222), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message.ToString(), StringResources.gs(518087222), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         rk.Close();
@@ -214,11 +214,11 @@ public sealed class StartupSettingsForm : Form
         DatabaseHelper config = new DatabaseHelper();
         if (chkIsService.Checked)
         {
-            config.ExecuteNonQuery(StringResources.Get(518087394));
+            config.ExecuteNonQuery(StringResources.gs(518087394));
         }
         else
         {
-            config.ExecuteNonQuery(StringResources.Get(518087382));
+            config.ExecuteNonQuery(StringResources.gs(518087382));
         }
     }
 }
