@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Data;
 using System.IO;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -28,7 +27,7 @@ namespace RalviDor.Tests
             foreach (MainForm form in _forms)
             {
                 ProgramFolder.Field<System.Timers.Timer>(form, "scheduleTimer").Enabled = false;
-                WaitUntil(() => !ProgramFolder.Field<bool>(form, "bol_running"), 30);
+                Assert.True(ProgramFolder.Pump(() => !ProgramFolder.Field<bool>(form, "bol_running"), 30));
                 form.Dispose();
             }
         }
@@ -118,16 +117,6 @@ namespace RalviDor.Tests
             return ProgramFolder.Field<DataGridView>(form, "dgw_backup_list").Rows[row].Cells[column].Value.ToString();
         }
 
-        private static void WaitUntil(Func<bool> done, int seconds)
-        {
-            for (int i = 0; i < seconds * 10 && !done(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(100);
-            }
-            Assert.True(done());
-        }
-
         [Fact]
         public void AddListsTheJobWithItsScheduleAndNextTime()
         {
@@ -215,7 +204,7 @@ namespace RalviDor.Tests
             AddRow("job1", "");
             MainForm form = Start();
             ProgramFolder.Call(form, "runCommand", "runonebackup");
-            WaitUntil(() => Jobs().Rows[0]["backup_time"].ToString() != "" && !ProgramFolder.Field<bool>(form, "bol_running"), 30);
+            Assert.True(ProgramFolder.Pump(() => Jobs().Rows[0]["backup_time"].ToString() != "" && !ProgramFolder.Field<bool>(form, "bol_running"), 30));
             Assert.Equal("hello", File.ReadAllText(_local + "a.txt"));
             Assert.Equal("abc", File.ReadAllText(_local + "b c.txt"));
             Assert.Equal("hello world", File.ReadAllText(_local + "sub/x.bin"));
@@ -232,7 +221,7 @@ namespace RalviDor.Tests
             DateTime due = DateTime.Now.AddSeconds(3);
             AddRow("job1", due.ToString("yyyy-MM-dd HH:mm:ss"));
             MainForm form = Start();
-            WaitUntil(() => Jobs().Rows[0]["backup_time"].ToString() != "" && !ProgramFolder.Field<bool>(form, "bol_running"), 30);
+            Assert.True(ProgramFolder.Pump(() => Jobs().Rows[0]["backup_time"].ToString() != "" && !ProgramFolder.Field<bool>(form, "bol_running"), 30));
             Assert.True(File.Exists(_local + "a.txt"));
             Assert.True(DateTime.Parse(Jobs().Rows[0]["backup_time"].ToString()) >= due.AddSeconds(-1));
         }
@@ -247,7 +236,7 @@ namespace RalviDor.Tests
             MainForm form = Start();
             ProgramFolder.Call(form, "runCommand", "runonebackup");
             ProgramFolder.Call(form, "runCommand", "stopbackup");
-            WaitUntil(() => Jobs().Rows[0]["backup_time"].ToString() != "" && !ProgramFolder.Field<bool>(form, "bol_running"), 30);
+            Assert.True(ProgramFolder.Pump(() => Jobs().Rows[0]["backup_time"].ToString() != "" && !ProgramFolder.Field<bool>(form, "bol_running"), 30));
             Assert.True(!Directory.Exists(_local + "many") || Directory.GetFiles(_local + "many").Length < 300);
             Assert.Contains("備份已停止", ProgramFolder.Field<TextBox>(form, "txt_log").Text);
             Assert.Equal("已停止", Cell(form, 0, "col_status"));

@@ -76,6 +76,17 @@ internal static class ProgramFolder
     {
         return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
     }
+
+    /// <summary>Runs the program's window messages until done() holds or the seconds are up; returns done().</summary>
+    public static bool Pump(Func<bool> done, int seconds)
+    {
+        for (int i = 0; i < seconds * 10 && !done(); i++)
+        {
+            Application.DoEvents();
+            Thread.Sleep(100);
+        }
+        return done();
+    }
 }
 
 /// <summary>Answers every message box the program shows (Yes, or Answer) and keeps its text.</summary>

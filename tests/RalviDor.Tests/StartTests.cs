@@ -47,8 +47,7 @@ namespace RalviDor.Tests
             new DatabaseHelper().ExecuteNonQuery("UPDATE host SET autostart=1");
             MainForm form = new MainForm(new[] { "启动" });
             form.Show();
-            Pump(() => !form.Visible && !form.ShowInTaskbar);
-            Assert.False(form.Visible || form.ShowInTaskbar);
+            Assert.True(ProgramFolder.Pump(() => !form.Visible && !form.ShowInTaskbar, 2));
             Assert.True(ProgramFolder.Field<NotifyIcon>(form, "ntf_icon").Visible);
             ToolStripMenuItem about = ProgramFolder.Field<ToolStripMenuItem>(form, "about");
             // 顯示介面, then rounds of minimise -> 顯示介面, and 隱藏介面 -> a left click on the tray icon
@@ -63,23 +62,13 @@ namespace RalviDor.Tests
                 {
                     ProgramFolder.Call(form, "show_form_Click", form, EventArgs.Empty);
                 }
-                Pump(() => false);
+                ProgramFolder.Pump(() => false, 2);
                 Assert.True(form.Visible && about.Visible, "round " + round);
                 Assert.Equal(FormWindowState.Normal, form.WindowState);
                 form.WindowState = FormWindowState.Minimized;
-                Pump(() => !form.Visible);
-                Assert.False(form.Visible);
+                Assert.True(ProgramFolder.Pump(() => !form.Visible, 2));
             }
             form.Dispose();
-        }
-
-        private static void Pump(Func<bool> done)
-        {
-            for (int i = 0; i < 20 && !done(); i++)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(100);
-            }
         }
 
         [Fact]
