@@ -1207,14 +1207,14 @@ public sealed partial class MainForm : Form
 	{
 		if (e.Button == MouseButtons.Left)
 		{
-			if (WindowState == FormWindowState.Normal)
+			// Mono 重建視窗（ShowInTaskbar）後，隱藏的表單會讀到 Normal，故一併看 Visible
+			if (WindowState == FormWindowState.Normal && Visible)
 			{
-				this.Hide();
 				WindowState = FormWindowState.Minimized;
 			}
 			else
 			{
-				if (WindowState == FormWindowState.Minimized)
+				if (WindowState == FormWindowState.Minimized || !Visible)
 				{
 					show_form_Click(sender, e);
 				}
@@ -1235,7 +1235,7 @@ public sealed partial class MainForm : Form
 	}
 	private void hide_form_Click(object sender, System.EventArgs e)
 	{
-		this.Hide();
+		// 最小化後由 MainForm_Resize 隱藏（X11 上先隱藏再最小化，還原時只剩黑框）
 		WindowState = FormWindowState.Minimized;
 	}
 	private void exit_Click(object sender, System.EventArgs e)

@@ -42,9 +42,18 @@ namespace RalviDor.Tests
         }
 
         [Fact]
-        public void AStartWithAnArgumentWhileAutostartIsOnStartsInTheTrayAndComesBackWithItsMenu()
+        public void TheTrayHidesAndGivesBackTheWindowAndAStartWithAnArgumentWhileAutostartIsOnStartsInTheTray()
         {
-            new DatabaseHelper().ExecuteNonQuery("UPDATE host SET autostart=1");
+            new DatabaseHelper().ExecuteNonQuery("UPDATE host SET autostart=1, first_run=1");
+            // a start with no argument: 隱藏介面, then a left click on the tray icon, the messages run between them as in use
+            MainForm plain = new MainForm();
+            plain.Show();
+            ProgramFolder.Pump(() => false, 1);
+            ProgramFolder.Call(plain, "hide_form_Click", plain, EventArgs.Empty);
+            Assert.True(ProgramFolder.Pump(() => !plain.Visible, 2));
+            ProgramFolder.Call(plain, "ntf_icon_MouseClick", plain, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Assert.True(ProgramFolder.Pump(() => plain.Visible && plain.WindowState == FormWindowState.Normal, 2));
+            plain.Dispose();
             MainForm form = new MainForm(new[] { "启动" });
             form.Show();
             Assert.True(ProgramFolder.Pump(() => !form.Visible && !form.ShowInTaskbar, 2));
