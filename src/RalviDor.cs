@@ -1088,11 +1088,11 @@ public sealed partial class MainForm : Form
 						expire = str_last_date;
 					}
 					SingleInstanceGuard.PendingTarget = expire;
-					if (parts[2].CompareTo(dr["new_version"].ToString()) == 1)
+					if (TextUtils.ToIntOrZero(parts[2]) > TextUtils.ToIntOrZero(dr["new_version"].ToString()))
 					{
 						db.ExecuteNonQuery(@"UPDATE host SET program_name=" + db.QuoteString(parts[1]) + ",new_version=" + db.QuoteString(parts[2]) + ",check_date=" + db.QuoteString(str_last_date) + ",expire_date=" + db.QuoteString(expire));
 						lbl_devicename.Text = parts[1];
-						if (parts[2].CompareTo(SingleInstanceGuard.BuildNumber.ToString()) == 1)
+						if (TextUtils.ToIntOrZero(parts[2]) > SingleInstanceGuard.BuildNumber)
 						{
 							pib_new.Visible = true;
 						}
@@ -1101,7 +1101,7 @@ public sealed partial class MainForm : Form
 			}
 			else
 			{
-				if (dr["new_version"].ToString().CompareTo(dr["version"].ToString()) == 1)
+				if (TextUtils.ToIntOrZero(dr["new_version"].ToString()) > TextUtils.ToIntOrZero(dr["version"].ToString()))
 				{
 					pib_new.Visible = true;
 				}

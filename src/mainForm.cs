@@ -167,6 +167,8 @@ namespace RalviDor
                 wnd.Hide();
             }
             timer1.AutoReset = false;
+            timer1.SynchronizingObject = this;
+            timer2.SynchronizingObject = this;
             timer1.Elapsed += new ElapsedEventHandler(CheckUpdata);
             timer2.AutoReset = true;
             timer2.Elapsed += new ElapsedEventHandler(InfoBackgound_Elapsed);
@@ -363,7 +365,9 @@ namespace RalviDor
             try
             {
                 string href = dataGridHeader.Document.ActiveElement.GetAttribute(Strings.Get(629950925));
-                if (!string.IsNullOrEmpty(href))
+                // 只打开网页地址，不启动页面指向的本地程序或文件
+                Uri link;
+                if (Uri.TryCreate(href, UriKind.Absolute, out link) && (link.Scheme == Uri.UriSchemeHttp || link.Scheme == Uri.UriSchemeHttps))
                 {
                     Process.Start(href);
                 }
@@ -430,11 +434,11 @@ namespace RalviDor
                             lastDate = nowDate;
                         }
                         Language.lastCheckDate = lastDate;
-                        if (arrayGettrUrl[2].CompareTo(row[Strings.Get(629961803)].ToString()) == 1)
+                        if (Common.ParseInt(arrayGettrUrl[2]) > Common.ParseInt(row[Strings.Get(629961803)].ToString()))
                         {
                             infoLibrary.Set(Strings.Get(629961811) + infoLibrary.SqlEncode(arrayGettrUrl[1]) + Strings.Get(629961737) + infoLibrary.SqlEncode(arrayGettrUrl[2]) + Strings.Get(629961751) + nowDate + Strings.Get(629961790) + infoLibrary.SqlEncode(lastDate) + Strings.Get(629953177));
                             ver.Text = arrayGettrUrl[1].ToString();
-                            if (arrayGettrUrl[2].CompareTo(Language.Version.ToString()) == 1)
+                            if (Common.ParseInt(arrayGettrUrl[2]) > Language.Version)
                             {
                                 Logo.Visible = true;
                             }
@@ -443,7 +447,7 @@ namespace RalviDor
                 }
                 else
                 {
-                    if (row[Strings.Get(629961803)].ToString().CompareTo(row[Strings.Get(629949356)].ToString()) == 1)
+                    if (Common.ParseInt(row[Strings.Get(629961803)].ToString()) > Common.ParseInt(row[Strings.Get(629949356)].ToString()))
                     {
                         Logo.Visible = true;
                     }
@@ -678,6 +682,10 @@ namespace RalviDor
                     MessageBox.Show(Strings.Get(629951219));
                 }
                 isStop = false;
+                if (dataGridView.CurrentRow == null)
+                {
+                    return;
+                }
                 int rowIndex = dataGridView.CurrentRow.Index;
                 jobTimes[rowIndex] = Strings.Get(629951158);
                 if (jobSkips.Contains(rowIndex.ToString()))
@@ -723,6 +731,10 @@ namespace RalviDor
         /// </summary>
 		private void delJob(InfoLibrary infoLibrary)
 		{
+			if (dataGridView.CurrentRow == null)
+			{
+				return;
+			}
 			int irow = dataGridView.CurrentRow.Index;
             int jobId = Common.ParseInt(dataGridView.Rows[irow].Cells[Strings.Get(629951356)].Value.ToString());
 			string remarks = dataGridView.Rows[irow].Cells[Strings.Get(629951250)].Value.ToString();
@@ -742,6 +754,10 @@ namespace RalviDor
         /// </summary>
         private void copyJob(InfoLibrary infoLibrary)
         {
+            if (dataGridView.CurrentRow == null)
+            {
+                return;
+            }
             int irow = dataGridView.CurrentRow.Index;
             int jobId = Common.ParseInt(dataGridView.Rows[irow].Cells[Strings.Get(629951356)].Value.ToString());
             DataRow Job = infoLibrary.Get(Strings.Get(629953551) + jobId.ToString());
@@ -967,6 +983,10 @@ namespace RalviDor
         /// </summary>
 		private void editJob() 
 		{
+			if (dataGridView.CurrentRow == null)
+			{
+				return;
+			}
 			int irow = dataGridView.CurrentRow.Index;
             int jobid = Common.ParseInt(dataGridView.Rows[irow].Cells[Strings.Get(629951356)].Value.ToString());
 			JobForm f = new JobForm(jobid);
@@ -1072,7 +1092,6 @@ namespace RalviDor
         {
             if (isRunning)
             {
-                isRunning = false;
                 timer1.Interval = 3600000;
                 timer1.Enabled = true;
                 return;
@@ -1129,7 +1148,7 @@ namespace RalviDor
             {
                 txtLabel1.Text = Strings.Get(629951683) + Job[Strings.Get(629949968)] + Strings.Get(629962281) + nextTime.ToString() + Strings.Get(629962302);
             }
-            timer1.Interval = seconds * 1000;
+            timer1.Interval = Math.Min(seconds * 1000.0, int.MaxValue);
             timer1.Enabled = true;
         }
 
@@ -1172,6 +1191,13 @@ namespace RalviDor
                 bkCounter++;
                 string fileUrl = Common.UrlEncode(file.Name);
                 string fileInfoText = relativeDir + file.Name + Strings.Get(629962429) + Common.FormatSize(file.Size);
+                // 服务器给出的名称不得带路径，文件只写入备份目录之内
+                if (file.Name.IndexOfAny(new char[] { '/', '\\' }) != -1 || file.Name.Trim('.', ' ').Length == 0)
+                {
+                    this.WriteLog(this.JobLogHead(Job) + bkCounter.ToString() + Strings.Get(629960969) + fileInfoText + " (名称无效)" + Strings.Get(629962420));
+                    bkSkippedCounter++;
+                    continue;
+                }
 
                 if (File.Exists(localDir + file.Name))
                 {
@@ -1301,6 +1327,11 @@ namespace RalviDor
                 {
                     return;
                 }
+                if (dir.Name.IndexOfAny(new char[] { '/', '\\' }) != -1 || dir.Name.Trim('.', ' ').Length == 0)
+                {
+                    this.WriteLog(this.JobLogHead(Job) + bkCounter.ToString() + Strings.Get(629960920) + relativeDir + dir.Name + " (名称无效)" + Strings.Get(629962420));
+                    continue;
+                }
                 string dirFilter = Job[Strings.Get(629951005)].ToString();
                 if (dirFilter.Length > 3)
                 {
@@ -1338,6 +1369,12 @@ namespace RalviDor
         /// </summary>
         private void WriteLog(string msg)
         {
+            if (textBoxInfo.InvokeRequired)
+            {
+                // 后台任务线程的日志交给界面线程写入
+                textBoxInfo.Invoke(new UpdateHandler(delegate { this.WriteLog(msg); }));
+                return;
+            }
             textBoxInfo.Text = msg + textBoxInfo.Text;
             string logFile = Strings.Get(629961598) + Common.FormatNow(Strings.Get(629956251)) + Strings.Get(629961483);
             if (File.Exists(logFile))

@@ -84,6 +84,9 @@ public class ShellAndGuardTests
             Thread.Sleep(3000);
             Assert.False(first.HasExited);
             Assert.Equal("RalviDor", Process.GetProcessById(first.Id).ProcessName);
+            // started from another folder (dir), it keeps its database in its own folder
+            Assert.False(File.Exists(Path.Combine(dir, "RalviDor.db")));
+            Assert.True(File.Exists(Path.Combine(Bin, "RalviDor.db")));
 
             // The second copy gets a display of its own, so the only OK button there is its message box's.
             xvfb = Run("Xvfb", "-displayfd 1 -screen 0 1024x768x24", null);

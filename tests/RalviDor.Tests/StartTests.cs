@@ -1,5 +1,8 @@
 using System;
 using System.Collections;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
 using System.Windows.Forms;
 using Xunit;
 
@@ -78,6 +81,41 @@ namespace RalviDor.Tests
                 Assert.True(ProgramFolder.Pump(() => !form.Visible, 2));
             }
             form.Dispose();
+        }
+
+        [Fact]
+        public void TheVersionCheckAtTheStartTakesANewerBuildOfMoreDigits()
+        {
+            string version = Path.Combine(Environment.CurrentDirectory, "version.txt");
+            File.WriteAllText(version, "[VERSION]\r\nRalviDor 9\r\n100000000\r\n2026-01-01\r\n");
+            int port;
+            Process site = ProgramFolder.StartServer("/usr/bin/python3", Path.Combine(ProgramFolder.Stubs, "vendor_site.py") + " {0} " + version, out port);
+            IWebProxy oldProxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
+            DatabaseHelper db = new DatabaseHelper();
+            db.ExecuteNonQuery("UPDATE host SET first_run=1, new_version='99999999'");
+            try
+            {
+                // fetched: the site's build is newer than the stored one and than this build
+                MainForm form = new MainForm();
+                form.Show();
+                Assert.Equal("100000000", db.QueryFirstRow("SELECT new_version FROM host")["new_version"]);
+                Assert.Equal("RalviDor 9", ProgramFolder.Field<Label>(form, "lbl_devicename").Text);
+                Assert.True(ProgramFolder.Field<PictureBox>(form, "pib_new").Visible);
+                form.Dispose();
+                // checked today already: the stored new build against this one (the start stores version 20150906)
+                site.Kill();
+                form = new MainForm();
+                form.Show();
+                Assert.Equal("20150906", db.QueryFirstRow("SELECT version FROM host")["version"]);
+                Assert.True(ProgramFolder.Field<PictureBox>(form, "pib_new").Visible);
+                form.Dispose();
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = oldProxy;
+                if (!site.HasExited) site.Kill();
+            }
         }
 
         [Fact]

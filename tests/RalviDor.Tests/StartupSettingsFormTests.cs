@@ -26,9 +26,11 @@ public class StartupSettingsFormTests
         return link;
     }
 
-    private static string ExePath()
+    // The current folder (dir) is not the program's: the links still point at the program and its folder.
+    private static void AssertPointsAtTheProgram(ShortcutFile made)
     {
-        return Environment.CurrentDirectory + "\\" + Path.GetFileName(Application.ExecutablePath);
+        Assert.Equal(Application.ExecutablePath, made.GetPath());
+        Assert.Equal(Application.StartupPath, made.GetWorkingDirectory());
     }
 
     [Fact]
@@ -44,9 +46,8 @@ public class StartupSettingsFormTests
             Click(form, "chkIsLogon_Click");
 
             ShortcutFile made = Read(link);
-            Assert.Equal(ExePath(), made.GetPath());
+            AssertPointsAtTheProgram(made);
             Assert.Equal("启动", made.GetArguments());
-            Assert.Equal(Environment.CurrentDirectory, made.GetWorkingDirectory());
             Assert.Equal(SingleInstanceGuard.AppTitle, made.GetDescription());
             Assert.Equal("1", Autostart());
             ((CheckBox)form.Controls["chkIsService"]).Checked = true;
@@ -82,8 +83,7 @@ public class StartupSettingsFormTests
                 Click(form, "btnAutoLinktm_Click");
             Assert.Equal("创建成功！", MessageBoxes.All());
             ShortcutFile made = Read(link);
-            Assert.Equal(ExePath(), made.GetPath());
-            Assert.Equal(Environment.CurrentDirectory, made.GetWorkingDirectory());
+            AssertPointsAtTheProgram(made);
             Assert.Equal(SingleInstanceGuard.AppTitle, made.GetDescription());
         }
         finally

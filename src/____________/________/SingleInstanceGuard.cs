@@ -48,6 +48,8 @@ internal static class SingleInstanceGuard
         {
             return;
         }
+        // 資料庫、bat.bat 與記錄都在程式資料夾（目前資料夾）：從其他資料夾啟動時也用程式資料夾
+        Environment.CurrentDirectory = Application.StartupPath;
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
         if (args.Length == 0)

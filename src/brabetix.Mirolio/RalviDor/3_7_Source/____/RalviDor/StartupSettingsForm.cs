@@ -141,10 +141,9 @@ public sealed class StartupSettingsForm : Form
             {
                 //设置快捷方式属性
                 ShortcutFile HelperShortCut = new ShortcutFile();
-                HelperShortCut.SetPath(Environment.CurrentDirectory +
-                "\\" + Path.GetFileName(Application.ExecutablePath));
+                HelperShortCut.SetPath(Application.ExecutablePath);
                 HelperShortCut.SetArguments(@"启动");
-                HelperShortCut.SetWorkingDirectory(Environment.CurrentDirectory);
+                HelperShortCut.SetWorkingDirectory(Application.StartupPath);
                 HelperShortCut.SetDescription(SingleInstanceGuard.AppTitle);
 
                 //创建开机启动快捷方式
@@ -152,8 +151,10 @@ public sealed class StartupSettingsForm : Form
                     + ".lnk");
                 config.ExecuteNonQuery(StringResources.gs(518087247));
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                this.chkIsLogon.Checked = false;
+                MessageBox.Show(ex.Message.ToString(), StringResources.gs(518087222), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         else
@@ -194,8 +195,8 @@ public sealed class StartupSettingsForm : Form
     private void btnAutoLinktm_Click(object sender, EventArgs e)
     {
         ShortcutFile helper = new ShortcutFile();
-        helper.SetPath(Environment.CurrentDirectory + "\\" + Path.GetFileName(Application.ExecutablePath));
-        helper.SetWorkingDirectory(Environment.CurrentDirectory);
+        helper.SetPath(Application.ExecutablePath);
+        helper.SetWorkingDirectory(Application.StartupPath);
         helper.SetDescription(SingleInstanceGuard.AppTitle);
         //创建环境变量所指的桌面路径
         string dir = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
