@@ -59,6 +59,13 @@ namespace RalviDor.Tests
             Assert.Equal(tomorrow.AddHours(5), Next(Job("schedule_type", "M", "schedule", "40," + tomorrow.Day, "schedule_begin", "05:00")));
         }
 
+        [Fact]
+        public void DateDiffFromTextCountsFromNowInTheUnitGiven()
+        {
+            Assert.Equal(2, TextUtils.DateDiffFromText("d", DateTime.Now.AddDays(-2).ToString("s")));
+            Assert.Equal(3, TextUtils.DateDiffFromText("h", DateTime.Now.AddHours(-3).ToString("s")));
+        }
+
         private string Download(MainForm form, DataRow row)
         {
             RemoteClient client = new RemoteClient(new Uri("ftp://127.0.0.1:" + _ftp.Port + "/"), "u", "p");

@@ -57,6 +57,26 @@ public class ShellAndGuardTests
         return lines;
     }
 
+    // SystemUtils: a page's links resolved against the page's address, and the unpacker's start.
+    [Fact]
+    public void ShortLinksResolveAndNoLinkCountsZero()
+    {
+        Assert.Equal("http://x.com/page.htm", SystemUtils.ResolveRelativePath("page.htm", "x.com"));
+        Assert.Equal("http://x.com/d/a.htm", SystemUtils.ResolveRelativePath("a.htm", "http://x.com/d/"));
+        Assert.Equal("http://x.com/d/a/", SystemUtils.ResolveRelativePath("a", "http://x.com/d/"));
+        Assert.Equal("http://x.com/d/ab/", SystemUtils.ResolveRelativePath("ab", "http://x.com/d/"));
+        Assert.Equal("http://x.com/d/.a", SystemUtils.ResolveRelativePath(".a", "http://x.com/d/"));
+        Assert.Equal("http://x.com/d/a", SystemUtils.ResolveRelativePath("../a", "http://x.com/d/e/"));
+        Assert.Equal("0", SystemUtils.ParseMatchesTable("href", "no links here", "http://x.com/")[0, 0]);
+    }
+
+    [Fact]
+    public void UnpackingWithoutWinRarReturnsFalse()
+    {
+        string dir = ProgramFolder.Fresh();
+        Assert.False(new SystemUtils().RunExternalTool(Path.Combine(dir, "out"), dir, "a.rar", ""));
+    }
+
     private static Process Run(string file, string args, string display)
     {
         ProcessStartInfo info = new ProcessStartInfo(file, args);

@@ -21,9 +21,7 @@ public class StartupSettingsFormTests
 
     private static ShortcutFile Read(string path)
     {
-        ShortcutFile link = new ShortcutFile();
-        link.Load2(path);
-        return link;
+        return new ShortcutFile(path); // opens the shortcut file that is there
     }
 
     private static string ExePath()

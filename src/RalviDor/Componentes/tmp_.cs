@@ -330,7 +330,7 @@ internal sealed class TextUtils
 
     public static int DateDiffFromText(string _unidad_medida_intervalo, string _fecha_compara)
     {
-        return DateDiffFromStrings(StringResources.gs(518076867), _unidad_medida_intervalo, _fecha_compara);
+        return DateDiffFromStrings(_unidad_medida_intervalo, GetCurrentDateText(), _fecha_compara);
     }
 
     public static int DateDiffFromStrings(string _unidad_medida_intervalo, string _fecha, string _fechacompara)
@@ -432,11 +432,13 @@ internal sealed class TextUtils
     public static string JoinArray(System.Array _nombre_array_cadenas_split, string _snomar_con)
     {
         string concatItem = string.Empty;
+        bool _primero = true;
         foreach (string item in _nombre_array_cadenas_split)
         {
-            if (concatItem.Length == 0)
+            if (_primero)
             {
                 concatItem += item;
+                _primero = false;
             }
             else
             {
@@ -662,9 +664,10 @@ internal sealed class TextUtils
         return _numero;
     }
 
+    private static readonly System.Random rm = new Random();
+
     public static int RandomInt(int _minimo, int _maximo)
     {
-        System.Random rm = new Random();
         int _valor = rm.Next(_minimo, _maximo);
         return _valor;
     }
@@ -699,6 +702,7 @@ internal sealed class TextUtils
 
         //creamos instancia es PingReply para el resultado del ping al server
         System.Net.NetworkInformation.PingReply reply = p.Send(cad, _tiemout, _buffer, _pingOptions);
+        p.Dispose();
         if (reply.Status == System.Net.NetworkInformation.IPStatus.Success)
         {
             return true;

@@ -12,7 +12,7 @@ public sealed class ShortcutFile
 
     public ShortcutFile(string linkPath) : this()
     {
-        System.Runtime.InteropServices.Marshal.ThrowExceptionForHR(_shellLink.SetPath(linkPath));
+        System.Runtime.InteropServices.Marshal.ThrowExceptionForHR(GetPersistFile().Load(linkPath, 0));
     }
 
     //=======================================================

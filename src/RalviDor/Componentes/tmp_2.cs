@@ -29,6 +29,7 @@ internal sealed class SystemUtils
                 else
                 {
                     Microsoft.Win32.RegistryKey _registro = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(StringResources.gs(518070367));
+                    if (_registro == null) return false;
                     object _valor = _registro.GetValue(string.Empty);     //obtenemos la ruta del valor registro
                     ruta = _valor.ToString();  //convertimos a cadena
                     _registro.Close();     //cerramos el registro 
@@ -94,6 +95,8 @@ internal sealed class SystemUtils
         {
             _id_serial_pc = seres[StringResources.gs(518070407)].ToString();    //sacamos el valor de la colección según columna
         }
+        _coleccion.Dispose();
+        _busqueda.Dispose();
         return _id_serial_pc;
     }
 
@@ -153,8 +156,8 @@ internal sealed class SystemUtils
                 cadena[i, 2] = ResolveRelativePath(valuestring, filtrar);
                 valarray = valarray + StringResources.gs(518077264) + valuestring + StringResources.gs(518077264);
             }
-            cadena[0, 0] = i.ToString();
         }
+        cadena[0, 0] = i.ToString();
         return cadena;
     }
 
@@ -170,7 +173,7 @@ internal sealed class SystemUtils
             filterURL = cadena;
             return filterURL;
         }
-        if (_path_base.ToLower().Substring(0, 7) != StringResources.gs(518071118))
+        if (!_path_base.ToLower().StartsWith(StringResources.gs(518071118), StringComparison.Ordinal))
         {
             _path_base = StringResources.gs(518071118) + _path_base;
         }
@@ -195,7 +198,7 @@ internal sealed class SystemUtils
         }
         frankauto = TextUtils.SplitText(_path_base, StringResources.gs(518075045));
 
-        if (cadena.ToLower().Substring(0, 7) == StringResources.gs(518071118))
+        if (cadena.ToLower().StartsWith(StringResources.gs(518071118), StringComparison.Ordinal))
         {
             filterURL = cadena.Replace(StringResources.gs(518071120), StringResources.gs(518071078));
         }
@@ -203,7 +206,7 @@ internal sealed class SystemUtils
         {
             filterURL = frankauto[0] + cadena;
         }
-        else if (cadena.Substring(0, 2) == StringResources.gs(518071084))
+        else if (cadena.StartsWith(StringResources.gs(518071084), StringComparison.Ordinal))
         {
             cadena = cadena.Substring(2);
             if (_path_base.Substring(_path_base.Length - 1) == StringResources.gs(518075045))
@@ -215,9 +218,9 @@ internal sealed class SystemUtils
                 filterURL = _path_base.Substring(0, _path_base.LastIndexOf(StringResources.gs(518075045)) + 1) + cadena;
             }
         }
-        else if (cadena.Substring(0, 3) == StringResources.gs(518071091))
+        else if (cadena.StartsWith(StringResources.gs(518071091), StringComparison.Ordinal))
         {
-            while (cadena.Substring(0, 3) == StringResources.gs(518071091))
+            while (cadena.StartsWith(StringResources.gs(518071091), StringComparison.Ordinal))
             {
                 cadena = cadena.Substring(3);
                 isolutepath++;
@@ -287,7 +290,7 @@ internal sealed class SystemUtils
         {
             if (_path_base.Substring(_path_base.Length - 1) == StringResources.gs(518075045))
             {
-                if (StringResources.gs(518071052).IndexOf(StringResources.gs(518077264) + cadena.ToLower().Substring(cadena.Length - 3) + StringResources.gs(518077264)) != -1)
+                if (StringResources.gs(518071052).IndexOf(StringResources.gs(518077264) + cadena.ToLower().Substring(Math.Max(0, cadena.Length - 3)) + StringResources.gs(518077264)) != -1)
                 {
                     filterURL = StringResources.gs(518071097) + cadena + StringResources.gs(518075045);
                 }
@@ -298,7 +301,7 @@ internal sealed class SystemUtils
             }
             else
             {
-                if (StringResources.gs(518071052).IndexOf(StringResources.gs(518077264) + cadena.ToLower().Substring(cadena.Length - 3) + StringResources.gs(518077264)) != -1)
+                if (StringResources.gs(518071052).IndexOf(StringResources.gs(518077264) + cadena.ToLower().Substring(Math.Max(0, cadena.Length - 3)) + StringResources.gs(518077264)) != -1)
                 {
                     filterURL = StringResources.gs(518071097) + cadena + StringResources.gs(518075045);
                 }
