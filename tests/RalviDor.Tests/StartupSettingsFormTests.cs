@@ -21,9 +21,7 @@ public class StartupSettingsFormTests
 
     private static ShortcutFile Read(string path)
     {
-        ShortcutFile link = new ShortcutFile();
-        link.Load2(path);
-        return link;
+        return new ShortcutFile(path); // opens the shortcut file that is there
     }
 
     // The current folder (dir) is not the program's: the links still point at the program and its folder.
