@@ -1747,8 +1747,10 @@ public sealed class ConnectionEditForm : Form
     private void browseButton_Click(object sender, EventArgs e)
     {
         FolderBrowserDialog _Dialog = new FolderBrowserDialog();
-        _Dialog.ShowDialog();
-        localPathTextBox.Text = _Dialog.SelectedPath;
+        if (_Dialog.ShowDialog() == DialogResult.OK)
+        {
+            localPathTextBox.Text = _Dialog.SelectedPath;
+        }
     }
 
     private void hostTextBox_KeyUp(object sender, KeyEventArgs e)
@@ -1758,6 +1760,10 @@ public sealed class ConnectionEditForm : Form
             string _Address = hostTextBox.Text.Substring(6);
             string _Host, _User, _Password;
             string _Port = StringResources.Get(518062728);
+            if (_Address.IndexOf(StringResources.Get(518074959)) > _Address.LastIndexOf(StringResources.Get(518075819)))
+            {
+                _Address = _Address.Insert(_Address.LastIndexOf(StringResources.Get(518075819)), StringResources.Get(518074959));
+            }
             _User = _Address.Substring(0, _Address.IndexOf(StringResources.Get(518074959)));
             _Password = _Address.Substring(_Address.IndexOf(StringResources.Get(518074959)) + 1, _Address.LastIndexOf(StringResources.Get(518075819)) - _Address.IndexOf(StringResources.Get(518074959)) - 1);
             _Host = _Address.Substring(_Address.LastIndexOf(StringResources.Get(518075819)) + 1);
@@ -1865,6 +1871,10 @@ public sealed class ConnectionEditForm : Form
 
     private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
     {
+        if (_Client == null)
+        {
+            return;
+        }
         int _Index = dataGridView1.CurrentRow.Index;
         if (TextUtils.ToIntOrZero(dataGridView1.Rows[_Index].Cells["oFileName"].Value.ToString()) == 1)
         {
@@ -2160,33 +2170,69 @@ public sealed class ConnectionEditForm : Form
 
     private void TestConnection()
     {
-        _Client = null;
-        _Client = new RemoteClient(new Uri(StringResources.Get(518072004) + hostTextBox.Text + StringResources.Get(518074959) + portTextBox.Text + remotePathTextBox.Text), userNameTextBox.Text, passwordTextBox.Text);
-        if (_Client.Connect())
+        // 控件与 _Client 只在界面线程上读写，本线程只做连接
+        RemoteClient _Test = null;
+        InvokeIfOpen((MethodInvoker)delegate
         {
-            statusLabel.Text = StringResources.Get(518065968);
-            statusLabel.ForeColor = Color.Green;
+            _Client = null;
+            try
+            {
+                _Test = new RemoteClient(new Uri(StringResources.Get(518072004) + hostTextBox.Text + StringResources.Get(518074959) + portTextBox.Text + remotePathTextBox.Text), userNameTextBox.Text, passwordTextBox.Text);
+            }
+            catch (UriFormatException) { }
+        });
+        if (_Test != null && _Test.Connect())
+        {
+            InvokeIfOpen((MethodInvoker)delegate
+            {
+                _Client = _Test;
+                statusLabel.Text = StringResources.Get(518065968);
+                statusLabel.ForeColor = Color.Green;
+            });
         }
         else
         {
-            _Client = null;
-            _Client = new RemoteClient(new Uri(StringResources.Get(518072004) + hostTextBox.Text + StringResources.Get(518074959) + portTextBox.Text + "/EquipmentBackup/"), userNameTextBox.Text, passwordTextBox.Text);
-            if (_Client.Connect())
+            InvokeIfOpen((MethodInvoker)delegate
             {
-                remotePathTextBox.Text = "/EquipmentBackup/";
-                statusLabel.Text = StringResources.Get(518065968);
-                statusLabel.ForeColor = Color.Green;
-                MessageBox.Show(StringResources.Get(518065935));
+                _Test = null;
+                try
+                {
+                    _Test = new RemoteClient(new Uri(StringResources.Get(518072004) + hostTextBox.Text + StringResources.Get(518074959) + portTextBox.Text + "/EquipmentBackup/"), userNameTextBox.Text, passwordTextBox.Text);
+                }
+                catch (UriFormatException) { }
+            });
+            if (_Test != null && _Test.Connect())
+            {
+                InvokeIfOpen((MethodInvoker)delegate
+                {
+                    _Client = _Test;
+                    remotePathTextBox.Text = "/EquipmentBackup/";
+                    statusLabel.Text = StringResources.Get(518065968);
+                    statusLabel.ForeColor = Color.Green;
+                    MessageBox.Show(StringResources.Get(518065935));
+                });
             }
             else
             {
-                statusLabel.Text = StringResources.Get(518066116);
-                statusLabel.ForeColor = Color.Red;
-                _Client = null;
+                InvokeIfOpen((MethodInvoker)delegate
+                {
+                    statusLabel.Text = StringResources.Get(518066116);
+                    statusLabel.ForeColor = Color.Red;
+                    _Client = null;
+                });
                 return;
             }
         }
-        this.Invoke(new ReloadCallback(ReloadFileList));
+        InvokeIfOpen(new ReloadCallback(ReloadFileList));
+    }
+
+    // 在界面线程上执行；测试未结束时对话框已关闭则不再执行
+    private void InvokeIfOpen(Delegate action)
+    {
+        if (IsHandleCreated)
+        {
+            this.Invoke(action);
+        }
     }
 
     private void ReloadFileList()

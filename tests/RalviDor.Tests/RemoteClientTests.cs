@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -80,6 +82,13 @@ namespace RalviDor.Tests
             MessageBoxes.Clear();
             ConnectionEditForm dialog = new ConnectionEditForm();
             dialog.Show();
+            List<int> statusWriters = new List<int>();
+            C(dialog, "statusLabel").TextChanged += (s, e) => statusWriters.Add(Thread.CurrentThread.ManagedThreadId);
+            // a pasted address with a port and no password
+            C(dialog, "hostTextBox").Text = "ftp://u@127.0.0.1:" + _ftp.Port;
+            ProgramFolder.Call(dialog, "hostTextBox_KeyUp", null, null);
+            Assert.Equal(new[] { "127.0.0.1", "u", "", _ftp.Port.ToString() },
+                new[] { "hostTextBox", "userNameTextBox", "passwordTextBox", "portTextBox" }.Select(n => C(dialog, n).Text));
             C(dialog, "hostTextBox").Text = "ftp://u:p@127.0.0.1:" + _ftp.Port;
             ProgramFolder.Call(dialog, "hostTextBox_KeyUp", null, null);
             Assert.Equal(new[] { "127.0.0.1", "u", "p", _ftp.Port.ToString() },
@@ -96,6 +105,12 @@ namespace RalviDor.Tests
 
             C(dialog, "passwordTextBox").Text = "wrong";
             Assert.Equal(StringResources.Get(518066116), TestConnection(dialog));
+            // the list of the failed test's client stays: a double-click does nothing; a host with its port fails; the status is written on the dialog's thread
+            DoubleClick(dialog, "sub");
+            Assert.Equal("/", C(dialog, "currentDirLabel").Text);
+            C(dialog, "hostTextBox").Text = "127.0.0.1:" + _ftp.Port;
+            Assert.Equal(StringResources.Get(518066116), TestConnection(dialog));
+            Assert.Equal(new[] { Thread.CurrentThread.ManagedThreadId }, statusWriters.Distinct());
 
             // an empty host, user, password or port shows its message and does not connect
             foreach (string box in new[] { "portTextBox", "passwordTextBox", "userNameTextBox", "hostTextBox" })
@@ -105,6 +120,43 @@ namespace RalviDor.Tests
             }
             Assert.Equal(new[] { 518065368, 518065403, 518065168, 518065193 }.Select(StringResources.Get), MessageBoxes.Texts);
             dialog.Dispose();
+        }
+
+        // FtpClient on a pyftpdlib that sends its two-line greeting in three parts half a second apart (one ends mid-line) and does not know REST
+        private const string SlowGreetingServer = "import sys, time; from pyftpdlib import authorizers, handlers, servers; "
+            + "H = type('H', (handlers.FTPHandler,), dict(handle=lambda self: (self.push('220-two\\r\\n'), time.sleep(0.5), self.push('220 re'), time.sleep(0.5), self.push('ady\\r\\n')), "
+            + "proto_cmds=dict((k, v) for k, v in handlers.FTPHandler.proto_cmds.items() if k != 'REST'), authorizer=authorizers.DummyAuthorizer())); "
+            + "H.authorizer.add_user('u', 'p', sys.argv[2], perm='elradfmw'); servers.FTPServer(('127.0.0.1', int(sys.argv[1])), H).serve_forever()";
+
+        [Fact]
+        public void TheSocketClientReadsASlowGreetingSyncsARelativeFolderAndKeepsAFileWhoseResumeIsRefused()
+        {
+            string root = ProgramFolder.Fresh();
+            Directory.CreateDirectory(Path.Combine(root, "top", "in"));
+            File.WriteAllText(Path.Combine(root, "top", "a b.txt"), "spaced");
+            File.WriteAllText(Path.Combine(root, "top", "in", "c.txt"), "deep");
+            int port;
+            Process server = ProgramFolder.StartServer("/usr/bin/python3", "-c \"" + SlowGreetingServer + "\" {0} " + root, out port);
+            try
+            {
+                FtpClient client = null;
+                Assert.True(Task.Run(() => { client = new FtpClient("127.0.0.1", "", "u", "p", port); }).Wait(5000));
+                string local = Directory.CreateDirectory(Path.Combine(root, "local")).FullName;
+                FtpClient.SyncDirectory(local, "top", client, local);
+                Assert.Equal("spaced", File.ReadAllText(Path.Combine(local, "a b.txt")));
+                Assert.Equal("deep", File.ReadAllText(Path.Combine(local, "in", "c.txt")));
+                client.DownloadDirectory(".", Directory.CreateDirectory(Path.Combine(root, "again")).FullName);
+                Assert.Equal("spaced", File.ReadAllText(Path.Combine(root, "again", "a b.txt")));
+
+                File.WriteAllText(Path.Combine(local, "a b.txt"), "spa");
+                Assert.Throws<IOException>(() => client.ResumeDownload("a b.txt", local, "a b.txt", 3));
+                Assert.Equal("spa", File.ReadAllText(Path.Combine(local, "a b.txt")));
+            }
+            finally
+            {
+                server.Kill();
+                server.WaitForExit(5000);
+            }
         }
 
         [Fact]

@@ -145,6 +145,7 @@ internal sealed partial class FtpClient
         }
         catch (Exception)
         {
+            Cleanup();
             throw new IOException("不能连接到远程计算机");
         }
 
@@ -208,6 +209,7 @@ internal sealed partial class FtpClient
 
         if (!(REPLYCODE == 150 || REPLYCODE == 125 || REPLYCODE == 226))
         {
+            socketData.Close();
             throw new IOException(REPLYSTR.Substring(4));
         }
 
@@ -320,8 +322,8 @@ internal sealed partial class FtpClient
     {
         if (currtentFileName.StartsWith("-"))
         {
-            string[] currtentFileNames = currtentFileName.Split(' ');
-            localFileName = currtentFileName = currtentFileNames[currtentFileNames.Length - 1];
+            FileEntry currtentEntry = FileEntry.Parse(currtentFileName);
+            localFileName = currtentFileName = currtentEntry == null ? string.Empty : currtentEntry.Name;
             if (!IsPlainFileName(currtentFileName))
             {
                 return;
@@ -337,9 +339,9 @@ internal sealed partial class FtpClient
                 currtentFileName = localFileName;
             }
             Stream strm;
-            if (!File.Exists(currtentFileName))
+            if (!File.Exists(strDir + "\\" + currtentFileName))
             {
-                strm = File.Create(currtentFileName);
+                strm = File.Create(strDir + "\\" + currtentFileName);
                 strm.Close();
             }
             FileStream output = new FileStream(strDir + "\\" + currtentFileName, FileMode.Create);
@@ -351,6 +353,8 @@ internal sealed partial class FtpClient
             if (!(REPLYCODE == 150 || REPLYCODE == 125
                 || REPLYCODE == 226 || REPLYCODE == 250))
             {
+                output.Close();
+                socketData.Close();
                 throw new IOException(REPLYSTR.Substring(4));
             }
 
@@ -390,9 +394,9 @@ internal sealed partial class FtpClient
             localFileName = fileName;
         }
         Stream strm;
-        if (!File.Exists(localFileName))
+        if (!File.Exists(strDir + "\\" + localFileName))
         {
-            strm = File.Create(localFileName);
+            strm = File.Create(strDir + "\\" + localFileName);
             strm.Close();
         }
         FileStream output = new FileStream(strDir + "\\" + localFileName, FileMode.Create);
@@ -403,6 +407,8 @@ internal sealed partial class FtpClient
         if (!(REPLYCODE == 150 || REPLYCODE == 125
             || REPLYCODE == 226 || REPLYCODE == 250))
         {
+            output.Close();
+            socketData.Close();
             throw new IOException(REPLYSTR.Substring(4));
         }
 
@@ -442,9 +448,17 @@ internal sealed partial class FtpClient
         Socket socketData = createDataSocket();
 
         SendCommand("REST " + offset.ToString());
+        if (REPLYCODE != 350)
+        {
+            output.Close();
+            socketData.Close();
+            throw new IOException(REPLYSTR.Substring(4));
+        }
         SendCommand("RETR " + fileName);
         if (!(REPLYCODE == 150 || REPLYCODE == 125 || REPLYCODE == 226 || REPLYCODE == 250))
         {
+            output.Close();
+            socketData.Close();
             throw new IOException(REPLYSTR.Substring(4));
         }
 
@@ -493,6 +507,7 @@ internal sealed partial class FtpClient
         SendCommand("STOR " + Path.GetFileName(strFile));
         if (!(REPLYCODE == 125 || REPLYCODE == 150))
         {
+            socketData.Close();
             throw new IOException(REPLYSTR.Substring(4));
         }
 
@@ -652,7 +667,7 @@ internal sealed partial class FtpClient
         {
             bytes = clientSocket.Receive(buffer, buffer.Length, 0);
             reply += ASCII.GetString(buffer, 0, bytes);
-        } while (bytes >= buffer.Length);
+        } while (bytes > 0 && !reply.EndsWith("\n"));
 
         char[] seperator = new char[] { '\n' };
         string[] msg = reply.Split(seperator);
@@ -663,6 +678,7 @@ internal sealed partial class FtpClient
 
         if (!reply.Substring(3, 1).Equals(" "))
         {
+            reply = String.Empty;
             return RecvStringReply(); //to extract the correct message in case of a multiple strReply message
         }
         return reply;
@@ -713,7 +729,7 @@ internal sealed partial class FtpClient
         FtpClient ftpClient, string localDir)
     {
         string[] ftpFiles = ftpClient.ListDirectory(ftpServerDir);
-        string[] fileList;
+        FileEntry fileEntry;
         string sLocalFileName;
         string serverFileName;
         long ftpFileSize, localFileSize;
@@ -721,16 +737,16 @@ internal sealed partial class FtpClient
         ftpClient.ChangeDirectory(ftpServerDir);
         foreach (string ftpFile in ftpFiles)
         {
-            fileList = ftpFile.Split(' ');
-            serverFileName = fileList[fileList.Length - 1].Replace("\r", string.Empty);
+            fileEntry = FileEntry.Parse(ftpFile.Replace("\r", string.Empty));
+            serverFileName = fileEntry == null ? string.Empty : fileEntry.Name;
             if (ftpFile.StartsWith("d") && !string.IsNullOrEmpty(ftpFile))
             {
                 //子目录
                 if ((!serverFileName.EndsWith(".")) && (!serverFileName.EndsWith("..")) && IsPlainFileName(serverFileName))
                 {
                     Directory.CreateDirectory(localDir + "\\" + serverFileName);
-                    SyncDirectory(curDir, ftpServerDir + "/" + serverFileName, ftpClient, localDir + "\\" + serverFileName);
-                    ftpClient.ChangeDirectory(ftpServerDir);
+                    SyncDirectory(curDir, serverFileName, ftpClient, localDir + "\\" + serverFileName);
+                    ftpClient.ChangeDirectory("..");
                 }
             }
             else if (ftpFile.StartsWith("-") && IsPlainFileName(serverFileName))
