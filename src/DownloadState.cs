@@ -34,7 +34,7 @@ public sealed partial class MainForm : Form
 			DatabaseHelper db = new DatabaseHelper();
 			Hashtable ht = new Hashtable();
 			ht["backup_time"] = TextUtils.GetCurrentDateText();
-			ht["next_time"] = IdFormatter.Format(Position);
+			ht["next_time"] = BackupSchedule.NextTime(Position);
 			db.UpdateRow("backup_list", ht, "id=" + Position);
 			DataRow updated = db.QueryFirstRow(@"SELECT * FROM backup_list WHERE id=" + Position);
 			// 清單與排程在介面執行緒上更新

@@ -10,31 +10,31 @@ internal static class ImageResources
 		return new Bitmap(width, height);
 	}
 	// 遠端檔案清單：檔案、資料夾、上一層
-	public static Bitmap GetBitmap04() { return blank(16, 16); }
-	public static Bitmap GetBitmap05() { return blank(16, 16); }
-	public static Bitmap GetBitmap06() { return blank(16, 16); }
+	public static Bitmap File() { return blank(16, 16); }
+	public static Bitmap Folder() { return blank(16, 16); }
+	public static Bitmap ParentFolder() { return blank(16, 16); }
 	// 選單圖示
-	public static Bitmap GetBitmap07() { return blank(16, 16); }
-	public static Bitmap GetBitmap08() { return blank(16, 16); }
-	public static Bitmap GetBitmap09() { return blank(16, 16); }
-	public static Bitmap GetBitmap10() { return blank(16, 16); }
-	public static Bitmap GetBitmap11() { return blank(16, 16); }
-	public static Bitmap GetBitmap12() { return blank(16, 16); }
-	public static Bitmap GetBitmap13() { return blank(16, 16); }
-	public static Bitmap GetBitmap14() { return blank(16, 16); }
-	public static Bitmap GetBitmap15() { return blank(16, 16); }
-	public static Bitmap GetBitmap16() { return blank(16, 16); }
+	public static Bitmap About() { return blank(16, 16); }
+	public static Bitmap Add() { return blank(16, 16); }
+	public static Bitmap Copy() { return blank(16, 16); }
+	public static Bitmap Delete() { return blank(16, 16); }
+	public static Bitmap Exit() { return blank(16, 16); }
+	public static Bitmap Others() { return blank(16, 16); }
+	public static Bitmap Run() { return blank(16, 16); }
+	public static Bitmap Edit() { return blank(16, 16); }
+	public static Bitmap Config() { return blank(16, 16); }
+	public static Bitmap Stop() { return blank(16, 16); }
 	// 新版本圖片
-	public static Bitmap GetBitmap19() { return blank(71, 28); }
+	public static Bitmap NewVersion() { return blank(71, 28); }
 	// 分享圖示與說明圖示
-	public static Bitmap GetBitmap20() { return blank(19, 19); }
-	public static Bitmap GetBitmap21() { return blank(19, 19); }
-	public static Bitmap GetBitmap23() { return blank(19, 19); }
-	public static Bitmap GetBitmap24() { return blank(19, 19); }
-	public static Bitmap GetBitmap26() { return blank(19, 19); }
-	public static Bitmap GetBitmap27() { return blank(19, 19); }
+	public static Bitmap ShareMail() { return blank(19, 19); }
+	public static Bitmap Share4() { return blank(19, 19); }
+	public static Bitmap Share3() { return blank(19, 19); }
+	public static Bitmap Share2() { return blank(19, 19); }
+	public static Bitmap Share1() { return blank(19, 19); }
+	public static Bitmap Info() { return blank(19, 19); }
 	// 說明圖片
-	public static Bitmap GetBitmap28() { return blank(234, 285); }
+	public static Bitmap Help() { return blank(234, 285); }
 	// 啟動畫面
-	public static Bitmap GetBitmap29() { return blank(600, 153); }
+	public static Bitmap Splash() { return blank(600, 153); }
 }

@@ -244,7 +244,7 @@ public sealed partial class MainForm : Form
 		// pib_new
 		// 
 		this.pib_new.Cursor = System.Windows.Forms.Cursors.Hand;
-		this.pib_new.Image = ((System.Drawing.Image)(ImageResources.GetBitmap19()));
+		this.pib_new.Image = ImageResources.NewVersion();
 		this.pib_new.Location = new System.Drawing.Point(741, 468);
 		this.pib_new.Name = "pib_new";
 		this.pib_new.Size = new System.Drawing.Size(71, 28);
@@ -502,14 +502,14 @@ public sealed partial class MainForm : Form
 		// 
 		// runonebackup_one
 		// 
-		this.runonebackup_one.Image = ((System.Drawing.Image)(ImageResources.GetBitmap13()));
+		this.runonebackup_one.Image = ImageResources.Run();
 		this.runonebackup_one.Name = "runonebackup_one";
 		this.runonebackup_one.Size = new System.Drawing.Size(124, 22);
 		this.runonebackup_one.Text = "執行一次備份(&F5)";
 		// 
 		// stop_one
 		// 
-		this.stop_one.Image = ((System.Drawing.Image)(ImageResources.GetBitmap16()));
+		this.stop_one.Image = ImageResources.Stop();
 		this.stop_one.Name = "stop_one";
 		this.stop_one.Size = new System.Drawing.Size(124, 22);
 		this.stop_one.Text = "停止";
@@ -521,7 +521,7 @@ public sealed partial class MainForm : Form
 		// 
 		// add_one
 		// 
-		this.add_one.Image = ((System.Drawing.Image)(ImageResources.GetBitmap08()));
+		this.add_one.Image = ImageResources.Add();
 		this.add_one.Name = "add_one";
 		this.add_one.Size = new System.Drawing.Size(124, 22);
 		this.add_one.Text = "新增";
@@ -529,21 +529,21 @@ public sealed partial class MainForm : Form
 		// 
 		// edit_one
 		// 
-		this.edit_one.Image = ((System.Drawing.Image)(ImageResources.GetBitmap14()));
+		this.edit_one.Image = ImageResources.Edit();
 		this.edit_one.Name = "edit_one";
 		this.edit_one.Size = new System.Drawing.Size(124, 22);
 		this.edit_one.Text = "編輯(&F2)";
 		// 
 		// del_one
 		// 
-		this.del_one.Image = ((System.Drawing.Image)(ImageResources.GetBitmap10()));
+		this.del_one.Image = ImageResources.Delete();
 		this.del_one.Name = "del_one";
 		this.del_one.Size = new System.Drawing.Size(124, 22);
 		this.del_one.Text = "刪除(&Del)";
 		// 
 		// copy_one
 		// 
-		this.copy_one.Image = ((System.Drawing.Image)(ImageResources.GetBitmap09()));
+		this.copy_one.Image = ImageResources.Copy();
 		this.copy_one.Name = "copy_one";
 		this.copy_one.Size = new System.Drawing.Size(124, 22);
 		this.copy_one.Text = "複製";
@@ -620,7 +620,7 @@ public sealed partial class MainForm : Form
 		// 
 		// add
 		// 
-		this.add.Image = ((System.Drawing.Image)(ImageResources.GetBitmap08()));
+		this.add.Image = ImageResources.Add();
 		this.add.Name = "add";
 		this.add.Size = new System.Drawing.Size(84, 21);
 		this.add.Text = "新增";
@@ -628,7 +628,7 @@ public sealed partial class MainForm : Form
 		// 
 		// edit
 		// 
-		this.edit.Image = ((System.Drawing.Image)(ImageResources.GetBitmap14()));
+		this.edit.Image = ImageResources.Edit();
 		this.edit.Name = "edit";
 		this.edit.Size = new System.Drawing.Size(84, 21);
 		this.edit.Text = "編輯(&F2)";
@@ -636,7 +636,7 @@ public sealed partial class MainForm : Form
 		// 
 		// del
 		// 
-		this.del.Image = ((System.Drawing.Image)(ImageResources.GetBitmap10()));
+		this.del.Image = ImageResources.Delete();
 		this.del.Name = "del";
 		this.del.Size = new System.Drawing.Size(84, 21);
 		this.del.Text = "刪除(&Del)";
@@ -644,7 +644,7 @@ public sealed partial class MainForm : Form
 		// 
 		// copy
 		// 
-		this.copy.Image = ((System.Drawing.Image)(ImageResources.GetBitmap09()));
+		this.copy.Image = ImageResources.Copy();
 		this.copy.Name = "copy";
 		this.copy.Size = new System.Drawing.Size(84, 21);
 		this.copy.Text = "複製";
@@ -652,7 +652,7 @@ public sealed partial class MainForm : Form
 		// 
 		// runonebackup
 		// 
-		this.runonebackup.Image = ((System.Drawing.Image)(ImageResources.GetBitmap13()));
+		this.runonebackup.Image = ImageResources.Run();
 		this.runonebackup.Name = "runonebackup";
 		this.runonebackup.ShowShortcutKeys = false;
 		this.runonebackup.Size = new System.Drawing.Size(84, 21);
@@ -661,7 +661,7 @@ public sealed partial class MainForm : Form
 		// 
 		// stopbackup
 		// 
-		this.stopbackup.Image = ((System.Drawing.Image)(ImageResources.GetBitmap16()));
+		this.stopbackup.Image = ImageResources.Stop();
 		this.stopbackup.Name = "stopbackup";
 		this.stopbackup.Size = new System.Drawing.Size(84, 21);
 		this.stopbackup.Text = "停止";
@@ -669,7 +669,7 @@ public sealed partial class MainForm : Form
 		// 
 		// startupsetting
 		// 
-		this.startupsetting.Image = ((System.Drawing.Image)(ImageResources.GetBitmap15()));
+		this.startupsetting.Image = ImageResources.Config();
 		this.startupsetting.Name = "startupsetting";
 		this.startupsetting.Size = new System.Drawing.Size(84, 21);
 		this.startupsetting.Text = "設定";
@@ -677,7 +677,7 @@ public sealed partial class MainForm : Form
 		// 
 		// about
 		// 
-		this.about.Image = ((System.Drawing.Image)(ImageResources.GetBitmap07()));
+		this.about.Image = ImageResources.About();
 		this.about.Name = "about";
 		this.about.Size = new System.Drawing.Size(60, 21);
 		this.about.Text = "關於";
@@ -685,7 +685,7 @@ public sealed partial class MainForm : Form
 		// 
 		// others
 		// 
-		this.others.Image = ((System.Drawing.Image)(ImageResources.GetBitmap12()));
+		this.others.Image = ImageResources.Others();
 		this.others.Name = "others";
 		this.others.Size = new System.Drawing.Size(60, 21);
 		this.others.Text = "其他";
@@ -694,7 +694,7 @@ public sealed partial class MainForm : Form
 		// 
 		// exitform
 		// 
-		this.exitform.Image = ((System.Drawing.Image)(ImageResources.GetBitmap11()));
+		this.exitform.Image = ImageResources.Exit();
 		this.exitform.Name = "exitform";
 		this.exitform.Size = new System.Drawing.Size(60, 21);
 		this.exitform.Text = "結束程式";
@@ -718,7 +718,7 @@ public sealed partial class MainForm : Form
 		// 
 		this.img_info.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 		this.img_info.Cursor = System.Windows.Forms.Cursors.Hand;
-		this.img_info.Image = ((System.Drawing.Image)(ImageResources.GetBitmap27()));
+		this.img_info.Image = ImageResources.Info();
 		this.img_info.Location = new System.Drawing.Point(58, 2);
 		this.img_info.Name = "img_info";
 		this.img_info.Size = new System.Drawing.Size(19, 19);
@@ -731,7 +731,7 @@ public sealed partial class MainForm : Form
 		// 
 		this.picturebox6.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 		this.picturebox6.Cursor = System.Windows.Forms.Cursors.Hand;
-		this.picturebox6.Image = ((System.Drawing.Image)(ImageResources.GetBitmap21()));
+		this.picturebox6.Image = ImageResources.Share4();
 		this.picturebox6.Location = new System.Drawing.Point(183, 2);
 		this.picturebox6.Name = "picturebox6";
 		this.picturebox6.Size = new System.Drawing.Size(19, 19);
@@ -743,7 +743,7 @@ public sealed partial class MainForm : Form
 		// 
 		this.picturebox5.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 		this.picturebox5.Cursor = System.Windows.Forms.Cursors.Hand;
-		this.picturebox5.Image = ((System.Drawing.Image)(ImageResources.GetBitmap20()));
+		this.picturebox5.Image = ImageResources.ShareMail();
 		this.picturebox5.Location = new System.Drawing.Point(158, 2);
 		this.picturebox5.Name = "picturebox5";
 		this.picturebox5.Size = new System.Drawing.Size(19, 19);
@@ -755,7 +755,7 @@ public sealed partial class MainForm : Form
 		// 
 		this.picturebox4.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 		this.picturebox4.Cursor = System.Windows.Forms.Cursors.Hand;
-		this.picturebox4.Image = ((System.Drawing.Image)(ImageResources.GetBitmap23()));
+		this.picturebox4.Image = ImageResources.Share3();
 		this.picturebox4.Location = new System.Drawing.Point(133, 2);
 		this.picturebox4.Name = "picturebox4";
 		this.picturebox4.Size = new System.Drawing.Size(19, 19);
@@ -767,7 +767,7 @@ public sealed partial class MainForm : Form
 		// 
 		this.picturebox3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 		this.picturebox3.Cursor = System.Windows.Forms.Cursors.Hand;
-		this.picturebox3.Image = ((System.Drawing.Image)(ImageResources.GetBitmap24()));
+		this.picturebox3.Image = ImageResources.Share2();
 		this.picturebox3.Location = new System.Drawing.Point(108, 2);
 		this.picturebox3.Name = "picturebox3";
 		this.picturebox3.Size = new System.Drawing.Size(19, 19);
@@ -779,7 +779,7 @@ public sealed partial class MainForm : Form
 		// 
 		this.picturebox2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 		this.picturebox2.Cursor = System.Windows.Forms.Cursors.Hand;
-		this.picturebox2.Image = ((System.Drawing.Image)(ImageResources.GetBitmap26()));
+		this.picturebox2.Image = ImageResources.Share1();
 		this.picturebox2.Location = new System.Drawing.Point(83, 2);
 		this.picturebox2.Name = "picturebox2";
 		this.picturebox2.Size = new System.Drawing.Size(19, 19);
@@ -800,7 +800,7 @@ public sealed partial class MainForm : Form
 		// picturebox1
 		// 
 		this.picturebox1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-		this.picturebox1.Image = ((System.Drawing.Image)(ImageResources.GetBitmap28()));
+		this.picturebox1.Image = ImageResources.Help();
 		this.picturebox1.Location = new System.Drawing.Point(62, 200);
 		this.picturebox1.Name = "picturebox1";
 		this.picturebox1.Size = new System.Drawing.Size(234, 285);
@@ -1849,10 +1849,10 @@ public sealed partial class MainForm : Form
 		string path = @"log\" + TextUtils.FormatDateNow("yyyy-MM-dd") + ".txt";
 		if (File.Exists(path))
 		{
-			Launcher.bp(items, path);
+			FileHelper.AppendText(items, path);
 			return;
 		}
-		Launcher.xl(items, path);
+		FileHelper.WriteText(items, path);
 	}
 	private void lbl_fb_Click(object sender, EventArgs e)
 	{

@@ -45,7 +45,7 @@ public sealed class SplashForm : Form
         // 
         this.AutoScaleDimensions = new SizeF(6F, 12F);
         this.AutoScaleMode = AutoScaleMode.Font;
-        this.BackgroundImage = ImageResources.GetBitmap29();
+        this.BackgroundImage = ImageResources.Splash();
         this.ClientSize = new Size(600, 153);
         this.ControlBox = false;
         this.Controls.Add(this.lblCaption);

@@ -147,7 +147,7 @@ public sealed class StartupSettingsForm : Form
                 HelperShortCut.SetDescription(SingleInstanceGuard.AppTitle);
 
                 //创建开机启动快捷方式
-                HelperShortCut.Save2(autoLinkText + SingleInstanceGuard.AppTitle
+                HelperShortCut.Save(autoLinkText + SingleInstanceGuard.AppTitle
                     + ".lnk");
                 config.ExecuteNonQuery(StringResources.gs(518087247));
             }
@@ -200,7 +200,7 @@ public sealed class StartupSettingsForm : Form
         helper.SetDescription(SingleInstanceGuard.AppTitle);
         //创建环境变量所指的桌面路径
         string dir = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-        helper.Save2(dir + "\\" + SingleInstanceGuard.AppTitle + ".lnk");
+        helper.Save(dir + "\\" + SingleInstanceGuard.AppTitle + ".lnk");
 
         MessageBox.Show("创建成功！");
     }

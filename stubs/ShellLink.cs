@@ -1,5 +1,5 @@
 // STAND-IN: this is not the product's code. It stands in for the Windows shell's ShellLink COM object
-// (CLSID 00021401-0000-0000-C000-000000000046), because Mono has no COM: ShellLinkInterop.gi() hands it out
+// (CLSID 00021401-0000-0000-C000-000000000046), because Mono has no COM: ShellLinkInterop.CreateShellLink() hands it out
 // where the shell's object cannot be had. It keeps what is set on it and saves/loads the link as a small
 // text file of its own (one "Name=value" line per field), not as the Windows .lnk format.
 using System;
@@ -39,10 +39,10 @@ public sealed class ShellLink : ShellLinkInterop.IShellLinkW, ShellLinkInterop.I
         return S_OK;
     }
 
-    public int GetPath(StringBuilder pszFile, int cch, ref ShellLinkInterop.y pfd, uint fFlags)
+    public int GetPath(StringBuilder pszFile, int cch, ref ShellLinkInterop.WIN32_FIND_DATAW pfd, uint fFlags)
     {
         string path = Get("Path");
-        pfd = new ShellLinkInterop.y();
+        pfd = new ShellLinkInterop.WIN32_FIND_DATAW();
         pfd.cFileName = Path.GetFileName(path);
         int hr = Copy(path, pszFile, cch);
         return hr == S_OK && path.Length == 0 ? S_FALSE : hr;

@@ -1825,7 +1825,7 @@ public sealed class ConnectionEditForm : Form
         remotePathTextBox.Text = _Client.GetCurrentDirectory();
         DataGridViewRow _UpRow = new DataGridViewRow();
         DataGridViewImageCell _UpImage = new DataGridViewImageCell();
-        _UpImage.Value = ImageResources.GetBitmap06();
+        _UpImage.Value = ImageResources.ParentFolder();
         _UpRow.Cells.Add(_UpImage);
         DataGridViewTextBoxCell _UpName = new DataGridViewTextBoxCell();
         _UpName.Value = StringResources.Get(518065306);
@@ -1842,7 +1842,7 @@ public sealed class ConnectionEditForm : Form
         {
             DataGridViewRow _Row = new DataGridViewRow();
             DataGridViewImageCell _Image = new DataGridViewImageCell();
-            _Image.Value = ImageResources.GetBitmap05();
+            _Image.Value = ImageResources.Folder();
             _Row.Cells.Add(_Image);
             DataGridViewTextBoxCell _Name = new DataGridViewTextBoxCell();
             _Name.Value = _Dir.Name;
@@ -1857,7 +1857,7 @@ public sealed class ConnectionEditForm : Form
         {
             DataGridViewRow _Row = new DataGridViewRow();
             DataGridViewImageCell _Image = new DataGridViewImageCell();
-            _Image.Value = ImageResources.GetBitmap04();
+            _Image.Value = ImageResources.File();
             _Row.Cells.Add(_Image);
             DataGridViewTextBoxCell _Name = new DataGridViewTextBoxCell();
             _Name.Value = _File.Name;
@@ -2163,7 +2163,7 @@ public sealed class ConnectionEditForm : Form
             _Id = _SqliteData.GetIntField(StringResources.Get(518072440), StringResources.Get(518068799));
         }
         Hashtable _IdValues = new Hashtable();
-        _IdValues[StringResources.Get(518072426)] = IdFormatter.Format(_Id);
+        _IdValues[StringResources.Get(518072426)] = BackupSchedule.NextTime(_Id);
         _SqliteData.UpdateRow(StringResources.Get(518072440), _IdValues, StringResources.Get(518072406) + _Id);
         Close();
     }

@@ -35,7 +35,7 @@ namespace RalviDor.Tests
 
         private static DateTime Next(DataRow row)
         {
-            return DateTime.Parse(IdFormatter.Format(Convert.ToInt32(row["id"])));
+            return DateTime.Parse(BackupSchedule.NextTime(Convert.ToInt32(row["id"])));
         }
 
         [Fact]

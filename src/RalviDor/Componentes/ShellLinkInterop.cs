@@ -14,7 +14,7 @@ public static class ShellLinkInterop
     [ComImport, Guid("000214F9-0000-0000-C000-000000000046"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IShellLinkW
     {
-        [PreserveSig] int GetPath([Out, MarshalAs(UnmanagedType.LPWStr)] StringBuilder pszFile, int cch, ref y pfd, uint fFlags);
+        [PreserveSig] int GetPath([Out, MarshalAs(UnmanagedType.LPWStr)] StringBuilder pszFile, int cch, ref WIN32_FIND_DATAW pfd, uint fFlags);
         [PreserveSig] int GetIDList(out IntPtr ppidl);
         [PreserveSig] int SetIDList(IntPtr pidl);
         [PreserveSig] int GetDescription([Out, MarshalAs(UnmanagedType.LPWStr)] StringBuilder pszName, int cch);
@@ -46,7 +46,7 @@ public static class ShellLinkInterop
 
     /// <summary>WIN32_FIND_DATAW</summary>
     [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
-    public struct y
+    public struct WIN32_FIND_DATAW
     {
         public uint dwFileAttributes;
         public System.Runtime.InteropServices.ComTypes.FILETIME ftCreationTime;
@@ -63,7 +63,7 @@ public static class ShellLinkInterop
     }
 
     /// <summary>Makes a ShellLink object: the shell's on Windows, else the stand-in (stubs/ShellLink.cs).</summary>
-    public static IShellLinkW gi()
+    public static IShellLinkW CreateShellLink()
     {
         // Only Windows has the shell's COM class; under Mono elsewhere creating it aborts the runtime.
         if (Environment.OSVersion.Platform == PlatformID.Win32NT)

@@ -7,7 +7,7 @@ public sealed class ShortcutFile
 
     public ShortcutFile()
     {
-        _shellLink = ShellLinkInterop.gi();
+        _shellLink = ShellLinkInterop.CreateShellLink();
     }
 
     public ShortcutFile(string linkPath) : this()
@@ -18,7 +18,7 @@ public sealed class ShortcutFile
     //=======================================================
     public string GetPath()
     {
-        ShellLinkInterop.y findData = new ShellLinkInterop.y();
+        ShellLinkInterop.WIN32_FIND_DATAW findData = new ShellLinkInterop.WIN32_FIND_DATAW();
 
         System.Text.StringBuilder sb = new System.Text.StringBuilder(512, 512);
 
@@ -131,7 +131,7 @@ public sealed class ShortcutFile
 
     /// <summary>Save the shell-link into a file</summary>
     /// <param name="path">[in] absolute path where to save the shell link</param>
-    public void Save2(string path)
+    public void Save(string path)
     {
         int hr = GetPersistFile().Save(path, true);
         System.Runtime.InteropServices.Marshal.ThrowExceptionForHR(hr);
@@ -139,7 +139,7 @@ public sealed class ShortcutFile
 
     /// <summary>Load a shell-link from a file</summary>
     /// <param name="path">[in] absolute path from where to load the shell link</param>
-    public void Load2(string path)
+    public void Load(string path)
     {
         int hr = GetPersistFile().Load(path, 0);
         System.Runtime.InteropServices.Marshal.ThrowExceptionForHR(hr);

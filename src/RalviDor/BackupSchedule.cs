@@ -5,9 +5,9 @@ using System.Globalization;
 /// <summary>
 /// 依项目的计划设定算出下次备份时间（yyyy-MM-dd HH:mm:ss）
 /// </summary>
-internal static class IdFormatter
+internal static class BackupSchedule
 {
-    public static string Format(int _Id)
+    public static string NextTime(int _Id)
     {
         DatabaseHelper _SqliteData = new DatabaseHelper();
         DataRow _dr = _SqliteData.QueryFirstRow("select * from backup_list where id=" + _Id);
