@@ -34,9 +34,9 @@ public sealed partial class MainForm : Form
 			DatabaseHelper db = new DatabaseHelper();
 			Hashtable ht = new Hashtable();
 			ht["backup_time"] = TextUtils.GetCurrentDateText();
-			ht["next_time"] = BackupSchedule.NextTime(Position);
-			db.UpdateRow("backup_list", ht, "id=" + Position);
-			DataRow updated = db.QueryFirstRow(@"SELECT * FROM backup_list WHERE id=" + Position);
+			ht["next_time"] = BackupSchedule.NextTime(Id);
+			db.UpdateRow("backup_list", ht, "id=" + Id);
+			DataRow updated = db.QueryFirstRow(@"SELECT * FROM backup_list WHERE id=" + Id);
 			// 清單與排程在介面執行緒上更新
 			Form.Invoke(new WorkerDelegate(delegate
 			{

@@ -89,7 +89,7 @@ public sealed partial class MainForm : Form
 	ArrayList arl_backup_list = new ArrayList();
 	ArrayList arl_bol_next_backup = new ArrayList();
 	System.Timers.Timer scheduleTimer = new System.Timers.Timer();
-	System.Timers.Timer resetti = new System.Timers.Timer();
+	System.Timers.Timer edgeTimer = new System.Timers.Timer();
 	[SuppressMessage("Microsoft.Usage", "CA2214:DoNotCallOverridableMethodsInConstructors")]
 	public MainForm()
 	{
@@ -891,17 +891,17 @@ public sealed partial class MainForm : Form
 		}
 		this.Text = SingleInstanceGuard.WindowTitleSignature;
 		ntf_icon.Text = SingleInstanceGuard.AppTitle;
-		showDevice();
+		checkVersion();
 		webBrowser9.Url = new System.Uri(SingleInstanceGuard.StatusText + "program/rjr.php?file=chvid&devicename=" + SingleInstanceGuard.VersionText + "&version=" + SingleInstanceGuard.BuildNumber);
 		if (!bol_run)
 			splash.Hide();
 		scheduleTimer.AutoReset = false;
 		scheduleTimer.SynchronizingObject = this;
-		resetti.SynchronizingObject = this;
+		edgeTimer.SynchronizingObject = this;
 		scheduleTimer.Elapsed += new System.Timers.ElapsedEventHandler(scheduleTimer_Elapsed);
-		resetti.AutoReset = true;
-		resetti.Elapsed += new System.Timers.ElapsedEventHandler(resetti_OnTimedEvent);
-		resetti.Interval = 200;
+		edgeTimer.AutoReset = true;
+		edgeTimer.Elapsed += new System.Timers.ElapsedEventHandler(edgeTimer_Elapsed);
+		edgeTimer.Interval = 200;
 		LoadEntries();
 		if (bol_run)
 		{
@@ -1050,13 +1050,13 @@ public sealed partial class MainForm : Form
 	}
 	private void llb_board_Click(object sender, System.EventArgs e)
 	{
-		DesktopShell.Start(SingleInstanceGuard.ConfigKeyOne);
+		DesktopShell.Start(SingleInstanceGuard.BoardUrl);
 	}
 	private void llb_download_Click(object sender, System.EventArgs e)
 	{
-		DesktopShell.Start(SingleInstanceGuard.ReservedText);
+		DesktopShell.Start(SingleInstanceGuard.DownloadUrl);
 	}
-	private void showDevice()
+	private void checkVersion()
 	{
 		toolTip1.SetToolTip(lbl_devicename, "點擊前往下載最新版本");
 		toolTip1.SetToolTip(pib_new, "點擊前往下載最新版本");
@@ -1124,7 +1124,7 @@ public sealed partial class MainForm : Form
 	{
 		DesktopShell.Start("https://software.example/ftpbackup/");
 	}
-	private void resetti_OnTimedEvent(object source, System.Timers.ElapsedEventArgs e)
+	private void edgeTimer_Elapsed(object source, System.Timers.ElapsedEventArgs e)
 	{
 		int screenwidth;
 		System.Drawing.Point point = Control.MousePosition;
@@ -1140,7 +1140,7 @@ public sealed partial class MainForm : Form
 		}
 		if (WindowState != FormWindowState.Normal)
 		{
-			resetti.Enabled = false;
+			edgeTimer.Enabled = false;
 			return;
 		}
 		if (formleft + this.Width >= screenwidth)
@@ -1163,12 +1163,12 @@ public sealed partial class MainForm : Form
 		}
 		if (this.Left == screenwidth - 10 || this.Left == 10 - this.Width || this.Top == 10 - this.Height)
 		{
-			resetti.Enabled = false;
+			edgeTimer.Enabled = false;
 		}
 	}
 	private void MainForm_MouseLeave(object sender, System.EventArgs e)
 	{
-		resetti.Enabled = true;
+		edgeTimer.Enabled = true;
 	}
 	private void MainForm_MouseEnter(object sender, System.EventArgs e)
 	{
@@ -1177,19 +1177,19 @@ public sealed partial class MainForm : Form
 		{
 			this.Left = 0;
 			this.Top = this.Top;
-			resetti.Enabled = false;
+			edgeTimer.Enabled = false;
 		}
 		else if (this.Left >= screenwidth - this.Width)
 		{
 			this.Left = screenwidth - this.Width;
 			this.Top = this.Top;
-			resetti.Enabled = false;
+			edgeTimer.Enabled = false;
 		}
 		else if (this.Top <= 0)
 		{
 			this.Left = this.Left;
 			this.Top = 0;
-			resetti.Enabled = false;
+			edgeTimer.Enabled = false;
 		}
 	}
 	private void MainForm_Resize(object sender, EventArgs e)
@@ -1247,32 +1247,32 @@ public sealed partial class MainForm : Form
 	}
 	private void picturebox_Click(object sender, System.EventArgs e)
 	{
-		string qname = SingleInstanceGuard.AppTitle + " v" + SingleInstanceGuard.VersionText + " " + TextUtils.UrlEncodeWith(SingleInstanceGuard.ConfigKeyOne, "UTF-8");
+		string qname = SingleInstanceGuard.AppTitle + " v" + SingleInstanceGuard.VersionText + " " + TextUtils.UrlEncodeWith(SingleInstanceGuard.BoardUrl, "UTF-8");
 		string qtext = "FTP 排程備份工具";
 		string qlink;
 		switch (((System.Windows.Forms.PictureBox)sender).Name)
 		{
 			case "picturebox2":
-				qlink = "https://share1.example/share?u=" + TextUtils.UrlEncodeWith(SingleInstanceGuard.ConfigKeyOne, "UTF-8")
+				qlink = "https://share1.example/share?u=" + TextUtils.UrlEncodeWith(SingleInstanceGuard.BoardUrl, "UTF-8")
 					+ "&t=" + qname + "&d=" + TextUtils.UrlEncodeWith(qtext, "UTF-8");
 				break;
 			case "picturebox3":
-				qlink = "https://share2.example/post?url=" + TextUtils.UrlEncodeWith(SingleInstanceGuard.ConfigKeyOne, "UTF-8")
+				qlink = "https://share2.example/post?url=" + TextUtils.UrlEncodeWith(SingleInstanceGuard.BoardUrl, "UTF-8")
 					+ "&t=" + qname + "&desc=" + TextUtils.UrlEncodeWith(qtext, "UTF-8");
 				break;
 			case "picturebox4":
-				qlink = "https://share3.example/add?url=" + TextUtils.UrlEncodeWith(SingleInstanceGuard.ConfigKeyOne, "UTF-8")
+				qlink = "https://share3.example/add?url=" + TextUtils.UrlEncodeWith(SingleInstanceGuard.BoardUrl, "UTF-8")
 					+ "&t=" + qname + "&src=app";
 				break;
 			case "picturebox6":
-				qlink = "https://share4.example/submit?link=" + TextUtils.UrlEncodeWith(SingleInstanceGuard.ConfigKeyOne, "UTF-8")
+				qlink = "https://share4.example/submit?link=" + TextUtils.UrlEncodeWith(SingleInstanceGuard.BoardUrl, "UTF-8")
 					+ "&title=" + qname + "&src=app";
 				break;
 			case "picturebox5":
 				qlink = "mailto:?subject=" + qname + "&body=";
 				break;
 			default:
-				qlink = SingleInstanceGuard.ReservedText;
+				qlink = SingleInstanceGuard.DownloadUrl;
 				break;
 		}
 		DesktopShell.Start(qlink);
@@ -1482,7 +1482,7 @@ public sealed partial class MainForm : Form
 	}
 	private string scheduleText(DataRow row)
 	{
-		return inschedule1(row["schedule_type"].ToString(), row["schedule_other"].ToString(), row["schedule"].ToString(), row["schedule_begin"].ToString(), row["schedule_end"].ToString(), row["schedule_once"].ToString());
+		return formatSchedule(row["schedule_type"].ToString(), row["schedule_other"].ToString(), row["schedule"].ToString(), row["schedule_begin"].ToString(), row["schedule_end"].ToString(), row["schedule_once"].ToString());
 	}
 	private string nextTimeText(DataRow row)
 	{
@@ -1521,7 +1521,7 @@ public sealed partial class MainForm : Form
 	 * 將排程設定轉成顯示用的文字
 	 * type: M-每月 W-每週 D-每天
 	 * */
-	private string inschedule1(string type, string mode, string days, string str_begin, string str_end, string str_interval)
+	private string formatSchedule(string type, string mode, string days, string str_begin, string str_end, string str_interval)
 	{
 		string str_task = string.Empty;
 		switch (type)
@@ -1656,7 +1656,7 @@ public sealed partial class MainForm : Form
 		DownloadState state = new DownloadState();
 		state.Row = row;
 		state.Index = index;
-		state.Position = id;
+		state.Id = id;
 		state.Form = this;
 		lbl_scheduler_enable.Text = "[" + TextUtils.GetCurrentDateText() + "] " + state.Row["name"] + " 備份中...";
 		System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(state.Run));
@@ -1863,8 +1863,7 @@ public sealed partial class MainForm : Form
 		public MainForm Form;
 		public DataRow Row;
 		public int Index;
-		public int Position;
-		private static WorkerDelegate cachedWorker;
+		public int Id;
 		public DownloadState()
 		{
 		}

@@ -7,8 +7,8 @@ internal static class SingleInstanceGuard
 {
     public static string AppTitle = StringResources.gs(518071514);
     public static string ProductTag = StringResources.gs(518066131);
-    public static string ReservedText = StringResources.gs(518066062);
-    public static string ConfigKeyOne = StringResources.gs(518090854);
+    public static string DownloadUrl = StringResources.gs(518066062);
+    public static string BoardUrl = StringResources.gs(518090854);
     public static string VersionText = StringResources.gs(518090816);
     public static string EmptyText = string.Empty;
     public static Int32 BuildNumber = 20150906;
@@ -44,7 +44,7 @@ internal static class SingleInstanceGuard
     [STAThread]
     private static void Main(string[] args)
     {
-        if (SingleInstanceGuard.abm())
+        if (SingleInstanceGuard.IsAlreadyRunning())
         {
             return;
         }
@@ -85,7 +85,7 @@ internal static class SingleInstanceGuard
         
     }
     
-    private static bool abm()
+    private static bool IsAlreadyRunning()
     {
         string str = Application.ExecutablePath;
         

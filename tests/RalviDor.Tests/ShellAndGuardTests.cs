@@ -35,7 +35,7 @@ public class ShellAndGuardTests
             string[] lines = WaitForLines(log, 3);
 
             // the program's address url-encoded (lower-case hex, as HttpUtility)
-            string site = Regex.Replace(Uri.EscapeDataString(SingleInstanceGuard.ConfigKeyOne), "%[0-9A-F]{2}", m => m.Value.ToLowerInvariant());
+            string site = Regex.Replace(Uri.EscapeDataString(SingleInstanceGuard.BoardUrl), "%[0-9A-F]{2}", m => m.Value.ToLowerInvariant());
             string title = SingleInstanceGuard.AppTitle + " v" + SingleInstanceGuard.VersionText + " " + site;
             Assert.StartsWith("xdg-open https://share1.example/share?u=" + site + "&t=" + title + "&d=", lines[0]);
             Assert.Equal("xdg-open mailto:?subject=" + title + "&body=", lines[1]);
