@@ -9,7 +9,7 @@ internal sealed partial class FtpClient
 {
     private const int BLOCK_SIZE = 512;
     Byte[] buffer = new Byte[BLOCK_SIZE];
-    Encoding ASCII = Encoding.GetEncoding("GB2312");
+    Encoding GB2312 = Encoding.GetEncoding("GB2312");
 
     public FtpClient()
 	{
@@ -219,7 +219,7 @@ internal sealed partial class FtpClient
         do
         {
             bytes = socketData.Receive(buffer, buffer.Length, 0);
-            reply += ASCII.GetString(buffer, 0, bytes);
+            reply += GB2312.GetString(buffer, 0, bytes);
         } while (bytes > 0);
         char[] seperator = new char[] { '\n' };
         string[] msg = reply.Split(seperator);
@@ -486,9 +486,9 @@ internal sealed partial class FtpClient
     }
 
     //UPLOAD A FILE
-    public void UploadFiles(string strDir, string wuscan)
+    public void UploadFiles(string strDir, string searchPattern)
     {
-        string[] files = Directory.GetFiles(strDir, wuscan);
+        string[] files = Directory.GetFiles(strDir, searchPattern);
         foreach (string file in files)
         {
             UploadFile(file);
@@ -666,7 +666,7 @@ internal sealed partial class FtpClient
         do
         {
             bytes = clientSocket.Receive(buffer, buffer.Length, 0);
-            reply += ASCII.GetString(buffer, 0, bytes);
+            reply += GB2312.GetString(buffer, 0, bytes);
         } while (bytes > 0 && !reply.EndsWith("\n"));
 
         char[] seperator = new char[] { '\n' };

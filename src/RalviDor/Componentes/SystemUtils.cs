@@ -91,9 +91,9 @@ internal sealed class SystemUtils
         System.Management.ManagementObjectSearcher _busqueda = new System.Management.ManagementObjectSearcher(_alcance, _consulta);
         System.Management.ManagementObjectCollection _coleccion = _busqueda.Get();     //obtenemos colección
         string _id_serial_pc = null;    //inicializamos la variable
-        foreach (System.Management.ManagementObject seres in _coleccion)
+        foreach (System.Management.ManagementObject _objeto in _coleccion)
         {
-            _id_serial_pc = seres[StringResources.gs(518070407)].ToString();    //sacamos el valor de la colección según columna
+            _id_serial_pc = _objeto[StringResources.gs(518070407)].ToString();    //sacamos el valor de la colección según columna
         }
         _coleccion.Dispose();
         _busqueda.Dispose();
@@ -125,9 +125,9 @@ internal sealed class SystemUtils
         }
         else
         {
-            string[,] Atago = new string[1, 1];
-            Atago[0, 0] = StringResources.gs(518074649);
-            return Atago;
+            string[,] sinPatron = new string[1, 1];
+            sinPatron[0, 0] = StringResources.gs(518074649);
+            return sinPatron;
         }
         System.Text.RegularExpressions.MatchCollection doc = System.Text.RegularExpressions.Regex.Matches(texto, patron);
         string[,] cadena = new string[doc.Count + 1, 3];
@@ -165,9 +165,9 @@ internal sealed class SystemUtils
     {
         string filterURL = string.Empty;
 
-        int isolutepath = 0;
+        int upLevels = 0;
         string[] pathparts = new string[10];
-        string[] frankauto = new string[10];
+        string[] baseparts = new string[10];
         if ((cadena == string.Empty) || (_path_base == string.Empty) || (cadena == StringResources.gs(518071162)) || (_path_base == StringResources.gs(518071162)))
         {
             filterURL = cadena;
@@ -196,7 +196,7 @@ internal sealed class SystemUtils
                 _path_base += StringResources.gs(518075045);
             }
         }
-        frankauto = TextUtils.SplitText(_path_base, StringResources.gs(518075045));
+        baseparts = TextUtils.SplitText(_path_base, StringResources.gs(518075045));
 
         if (cadena.ToLower().StartsWith(StringResources.gs(518071118), StringComparison.Ordinal))
         {
@@ -204,7 +204,7 @@ internal sealed class SystemUtils
         }
         else if (cadena.Substring(0, 1) == StringResources.gs(518075045))
         {
-            filterURL = frankauto[0] + cadena;
+            filterURL = baseparts[0] + cadena;
         }
         else if (cadena.StartsWith(StringResources.gs(518071084), StringComparison.Ordinal))
         {
@@ -223,22 +223,22 @@ internal sealed class SystemUtils
             while (cadena.StartsWith(StringResources.gs(518071091), StringComparison.Ordinal))
             {
                 cadena = cadena.Substring(3);
-                isolutepath++;
+                upLevels++;
             }
-            for (int i = 0; i < frankauto.Length - 1 - isolutepath; i++)
+            for (int i = 0; i < baseparts.Length - 1 - upLevels; i++)
             {
                 if (filterURL != string.Empty)
                 {
-                    filterURL = filterURL + StringResources.gs(518075045) + frankauto[i];
+                    filterURL = filterURL + StringResources.gs(518075045) + baseparts[i];
                 }
                 else
                 {
-                    filterURL = frankauto[i];
+                    filterURL = baseparts[i];
                 }
             }
             if (filterURL == string.Empty)
             {
-                filterURL = frankauto[0];
+                filterURL = baseparts[0];
             }
             filterURL = filterURL + StringResources.gs(518075045) + cadena;
         }

@@ -429,7 +429,7 @@ internal sealed class TextUtils
 	 * concatItem
 	 * item
 	 */
-    public static string JoinArray(System.Array _nombre_array_cadenas_split, string _snomar_con)
+    public static string JoinArray(System.Array _nombre_array_cadenas_split, string _separador)
     {
         string concatItem = string.Empty;
         bool _primero = true;
@@ -442,7 +442,7 @@ internal sealed class TextUtils
             }
             else
             {
-                concatItem = concatItem + _snomar_con + item;
+                concatItem = concatItem + _separador + item;
             }
         }
         return concatItem;
