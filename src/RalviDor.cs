@@ -1287,8 +1287,7 @@ public sealed partial class MainForm : Form
 	}
 	private void webBrowser3_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
 	{
-		string ss = webBrowser3.DocumentText;
-		if (ss.IndexOf("class='header'") == -1)
+		if (webBrowser3.DocumentText.IndexOf("class='header'") == -1)
 		{
 			webBrowser3.DocumentText = "<html><body style='margin:0px;padding:0px;background-color:#262b43;'><div class='header'><img src='"
 				+ System.Environment.CurrentDirectory + @"\img\logo.gif'></div></body></html>";
@@ -1404,8 +1403,8 @@ public sealed partial class MainForm : Form
 				form_startup.ShowDialog();
 				return;
 			case "about":
-				AboutForm fABOUT = new AboutForm();
-				fABOUT.ShowDialog();
+				AboutForm form_about = new AboutForm();
+				form_about.ShowDialog();
 				return;
 			case "others":
 				return;
@@ -1511,8 +1510,7 @@ public sealed partial class MainForm : Form
 		int rindex = dgw_backup_list.CurrentRow.Index;
 		int id = TextUtils.ToIntOrZero(dgw_backup_list.Rows[rindex].Cells["col_id"].Value.ToString());
 		ConnectionEditForm form_edit = new ConnectionEditForm(id);
-		DialogResult dia = form_edit.ShowDialog();
-		if (dia == System.Windows.Forms.DialogResult.Yes)
+		if (form_edit.ShowDialog() == System.Windows.Forms.DialogResult.Yes)
 		{
 			upd_backup_list_from_table(id, rindex);
 		}

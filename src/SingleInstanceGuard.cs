@@ -66,15 +66,14 @@ internal static class SingleInstanceGuard
         
         try
         {
-            string exePath = Application.ExecutablePath;
-            string exeName = Path.GetFileName(exePath);
+            string exeName = Path.GetFileName(Application.ExecutablePath);
             exeName = exeName.ToUpper().Replace(StringResources.gs(518091249), string.Empty);
             Process[] processes = Process.GetProcesses();
             for (Int32 index = 0; index < processes.Length; index++)
             {
-                if (processes[index].ProcessName.ToString().ToUpper() == exeName)
+                if (processes[index].ProcessName.ToUpper() == exeName)
                 {
-                MessageBox.Show(processes[index].ProcessName.ToString().ToUpper());
+                MessageBox.Show(processes[index].ProcessName.ToUpper());
                     processes[index].Kill();break;
                 }
             }
@@ -87,10 +86,7 @@ internal static class SingleInstanceGuard
     
     private static bool IsAlreadyRunning()
     {
-        string str = Application.ExecutablePath;
-        
-
-        string app = Path.GetFileName(str);
+        string app = Path.GetFileName(Application.ExecutablePath);
         app =app.ToUpper().Replace(StringResources.gs(518091249),string.Empty);
         Process[] pros = Process.GetProcesses();
         Int32 curPid = System.Diagnostics.Process.GetCurrentProcess().Id;
@@ -98,7 +94,7 @@ internal static class SingleInstanceGuard
         {
             if (pros[i].Id != curPid)
             {
-                if (pros[i].ProcessName.ToString().ToUpper() == app || pros[i].MainWindowTitle == SingleInstanceGuard.AppTitle)
+                if (pros[i].ProcessName.ToUpper() == app || pros[i].MainWindowTitle == SingleInstanceGuard.AppTitle)
                 {
                     MessageBox.Show(SingleInstanceGuard.AppTitle + StringResources.gs(518091206));
                     WindowEnumCallback ewp;

@@ -105,8 +105,8 @@ public sealed class StartupSettingsForm : Form
         DataRow dtRow = config.QueryFirstRow(StringResources.gs(518087096));
         if (dtRow != null)
         {
-            this.chkIsLogon.Checked = TextUtils.ToIntOrZero(dtRow[StringResources.gs(518087281)].ToString()) == 1 ? true : false;
-            this.chkIsService.Checked = TextUtils.ToIntOrZero(dtRow[StringResources.gs(518074151)].ToString()) == 1 ? true : false;
+            this.chkIsLogon.Checked = TextUtils.ToIntOrZero(dtRow[StringResources.gs(518087281)].ToString()) == 1;
+            this.chkIsService.Checked = TextUtils.ToIntOrZero(dtRow[StringResources.gs(518074151)].ToString()) == 1;
         }
     }
 
@@ -136,7 +136,6 @@ public sealed class StartupSettingsForm : Form
 
         if (this.chkIsLogon.Checked)
         {
-            object obj = rk.GetValue(SingleInstanceGuard.AppTitle);
             try
             {
                 //设置快捷方式属性
@@ -154,7 +153,7 @@ public sealed class StartupSettingsForm : Form
             catch (Exception ex)
             {
                 this.chkIsLogon.Checked = false;
-                MessageBox.Show(ex.Message.ToString(), StringResources.gs(518087222), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, StringResources.gs(518087222), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         else
@@ -167,7 +166,7 @@ public sealed class StartupSettingsForm : Form
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(ex.Message.ToString(), StringResources.gs(518087222), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(ex.Message, StringResources.gs(518087222), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             try
@@ -180,7 +179,7 @@ public sealed class StartupSettingsForm : Form
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString(), StringResources.gs(518087222), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, StringResources.gs(518087222), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         rk.Close();

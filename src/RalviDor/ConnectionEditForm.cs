@@ -1714,10 +1714,10 @@ public sealed class ConnectionEditForm : Form
                     dailyMinuteUpDown.Value = TextUtils.ToIntOrZero(_Begin[1]);
                 }
             }
-            checkBox8.Checked = (TextUtils.ToIntOrZero(_dr["overwrite"].ToString()) == 1 ? true : false);
-            checkBox9.Checked = (TextUtils.ToIntOrZero(_dr["replace_exist"].ToString()) == 1 ? true : false);
-            checkBox10.Checked = (TextUtils.ToIntOrZero(_dr["size_limit"].ToString()) == 1 ? true : false);
-            checkBox13.Checked = (TextUtils.ToIntOrZero(_dr[StringResources.Get(518070053)].ToString()) == 1 ? true : false);
+            checkBox8.Checked = (TextUtils.ToIntOrZero(_dr["overwrite"].ToString()) == 1);
+            checkBox9.Checked = (TextUtils.ToIntOrZero(_dr["replace_exist"].ToString()) == 1);
+            checkBox10.Checked = (TextUtils.ToIntOrZero(_dr["size_limit"].ToString()) == 1);
+            checkBox13.Checked = (TextUtils.ToIntOrZero(_dr[StringResources.Get(518070053)].ToString()) == 1);
             numericUpDown2.Text = _dr[StringResources.Get(518069030)].ToString();
             numericUpDown1.Text = _dr[StringResources.Get(518069043)].ToString();
             if (TextUtils.ToIntOrZero(_dr["folder_mode"].ToString()) == 1)
@@ -1878,8 +1878,7 @@ public sealed class ConnectionEditForm : Form
         int _Index = dataGridView1.CurrentRow.Index;
         if (TextUtils.ToIntOrZero(dataGridView1.Rows[_Index].Cells["oFileName"].Value.ToString()) == 1)
         {
-            bool _Changed = _Client.ChangeDirectory(dataGridView1.Rows[_Index].Cells["FileName"].Value.ToString());
-            if (_Changed)
+            if (_Client.ChangeDirectory(dataGridView1.Rows[_Index].Cells["FileName"].Value.ToString()))
             {
                 RefreshFileList();
                 return;
@@ -1894,8 +1893,7 @@ public sealed class ConnectionEditForm : Form
                 MessageBox.Show(StringResources.Get(518065453));
                 return;
             }
-            bool _Up = _Client.GoUp();
-            if (_Up)
+            if (_Client.GoUp())
             {
                 RefreshFileList();
                 return;
@@ -2142,8 +2140,7 @@ public sealed class ConnectionEditForm : Form
         DatabaseHelper _SqliteData = new DatabaseHelper();
         if (_Id > 0)
         {
-            bool _Ok = _SqliteData.UpdateRow(StringResources.Get(518072440), _Values, StringResources.Get(518072406) + _Id);
-            if (_Ok)
+            if (_SqliteData.UpdateRow(StringResources.Get(518072440), _Values, StringResources.Get(518072406) + _Id))
             {
                 MessageBox.Show(StringResources.Get(518065819));
                 DialogResult = DialogResult.Yes;

@@ -133,15 +133,13 @@ public sealed class ShortcutFile
     /// <param name="path">[in] absolute path where to save the shell link</param>
     public void Save(string path)
     {
-        int hr = GetPersistFile().Save(path, true);
-        System.Runtime.InteropServices.Marshal.ThrowExceptionForHR(hr);
+        System.Runtime.InteropServices.Marshal.ThrowExceptionForHR(GetPersistFile().Save(path, true));
     }
 
     /// <summary>Load a shell-link from a file</summary>
     /// <param name="path">[in] absolute path from where to load the shell link</param>
     public void Load(string path)
     {
-        int hr = GetPersistFile().Load(path, 0);
-        System.Runtime.InteropServices.Marshal.ThrowExceptionForHR(hr);
+        System.Runtime.InteropServices.Marshal.ThrowExceptionForHR(GetPersistFile().Load(path, 0));
     }
 }

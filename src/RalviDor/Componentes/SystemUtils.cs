@@ -135,7 +135,7 @@ internal sealed class SystemUtils
         string valarray = string.Empty;
         foreach (System.Text.RegularExpressions.Match m in doc)
         {
-            string valuestring = m.Groups[StringResources.gs(518071159)].Value.ToString();
+            string valuestring = m.Groups[StringResources.gs(518071159)].Value;
 
             if (valarray.IndexOf(StringResources.gs(518077264) + valuestring + StringResources.gs(518077264)) == -1)
             {
@@ -170,8 +170,7 @@ internal sealed class SystemUtils
         string[] baseparts = new string[10];
         if ((cadena == string.Empty) || (_path_base == string.Empty) || (cadena == StringResources.gs(518071162)) || (_path_base == StringResources.gs(518071162)))
         {
-            filterURL = cadena;
-            return filterURL;
+            return cadena;
         }
         if (!_path_base.ToLower().StartsWith(StringResources.gs(518071118), StringComparison.Ordinal))
         {

@@ -15,8 +15,7 @@ internal sealed class TextUtils
         try
         {
             Byte[] pageData = _w.DownloadData(url);
-            string formato = codificacion;
-            if (formato == StringResources.gs(518076833))
+            if (codificacion == StringResources.gs(518076833))
             {
                 cc = System.Text.Encoding.UTF8.GetString(pageData);
             }
@@ -133,8 +132,7 @@ internal sealed class TextUtils
     {
         try
         {
-            int _retorno = System.Convert.ToInt32(_valor);
-            return _retorno;
+            return System.Convert.ToInt32(_valor);
         }
         catch
         {
@@ -160,19 +158,13 @@ internal sealed class TextUtils
 
     public static bool IsDateTime(string _cadena)
     {
-        bool retorno = false;
         System.DateTime fechaDateTime;
-        if (System.DateTime.TryParse(_cadena, out fechaDateTime))
-        {
-            retorno = true;
-        }
-        return retorno;
+        return System.DateTime.TryParse(_cadena, out fechaDateTime);
     }
 
     public static string RemoveControlCharacters(string _cadena)
     {
-        string _texto = _cadena;
-        return System.Text.RegularExpressions.Regex.Replace(_texto, StringResources.gs(518077256) + System.Convert.ToChar(8) + StringResources.gs(518077264) + System.Convert.ToChar(9) + StringResources.gs(518077264) + System.Convert.ToChar(10) + StringResources.gs(518077264) + System.Convert.ToChar(13) + StringResources.gs(518075386), string.Empty);
+        return System.Text.RegularExpressions.Regex.Replace(_cadena, StringResources.gs(518077256) + System.Convert.ToChar(8) + StringResources.gs(518077264) + System.Convert.ToChar(9) + StringResources.gs(518077264) + System.Convert.ToChar(10) + StringResources.gs(518077264) + System.Convert.ToChar(13) + StringResources.gs(518075386), string.Empty);
     }
 
     /*
@@ -249,7 +241,7 @@ internal sealed class TextUtils
         int i = 0;
         foreach (System.Text.RegularExpressions.Match ip in doc)
         {
-            cadena[i++] = ip.Value.ToString();
+            cadena[i++] = ip.Value;
         }
         return cadena;
     }
@@ -668,8 +660,7 @@ internal sealed class TextUtils
 
     public static int RandomInt(int _minimo, int _maximo)
     {
-        int _valor = rm.Next(_minimo, _maximo);
-        return _valor;
+        return rm.Next(_minimo, _maximo);
     }
 
     /*
